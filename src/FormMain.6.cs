@@ -1,0 +1,724 @@
+using System;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using kurikaeshikun3;
+
+namespace kurikaeshikun3
+{
+    public partial class FormMain : Form
+    {
+        /*--------------------------------------------------------*/
+        /*-----保存処理--------------------------------------------*/
+        private void ToolStripMenuItemSaveAs_Click(object sender, EventArgs e)
+        {
+            // The crop size and offset are set per lattice. If the lattice index is outside 0–2,
+            // all four stay 0 and the Bitmap constructor throws.
+            int tmpTopX = 0, tmpTopY = 0, tmpWidth = 0, tmpHeight = 0;
+            Graphics tmpGraphics;
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+
+            saveFileDialog1.Title = "「くりかえし君３」データの保存先ファイルを選択してください";
+            saveFileDialog1.RestoreDirectory = true;
+            saveFileDialog1.Filter = "Bitmap(*.bmp)|*.bmp|すべてのファイル(*.*)|*.*";
+            saveFileDialog1.FilterIndex = 0;
+
+            // Tab 0 is the lattice editor. Every other tab takes the Penrose branch, which stacks
+            // tile A above tile B.
+            if (tabControl1.SelectedIndex == 0)
+            {
+                switch (comboBoxLattice.SelectedIndex)
+                {
+                    case 0://正方格子
+                        // Square lattice: a square crop whose side is the repeat box height.
+                        tmpWidth = PICTURE_BOX_REPEAT_HEIGHT;
+                        tmpHeight = PICTURE_BOX_REPEAT_HEIGHT;
+                        // A negative draw offset moves tmpBmpLarge up and left. The pixel at
+                        // (200,200) of the large image lands at (0,0) of the crop. setUndo uses
+                        // the same offsets, so both capture the same region.
+                        tmpTopX = (int)-200;
+                        tmpTopY = (int)-200;
+
+                        break;
+                    case 1://六角格子
+                        // Hexagonal lattice: three hex widths across, taken from (207,269) of the
+                        // large image.
+                        tmpWidth = HEX_WIDTH * 3;
+                        tmpHeight = PICTURE_BOX_REPEAT_HEIGHT;
+                        tmpTopX = (int)-207;
+                        tmpTopY = (int)-269;
+                        break;
+                    case 2://長方格子
+                        // Rectangular lattice: six squares across, starting at x=400.
+                        tmpWidth = SQUARE_SIZE * 6;
+                        tmpHeight = PICTURE_BOX_REPEAT_HEIGHT;
+                        tmpTopX = (int)-400;
+                        tmpTopY = (int)-200;
+                        break;
+                }
+                Bitmap tmpBmp = new Bitmap(tmpWidth, tmpHeight);
+                tmpGraphics = Graphics.FromImage(tmpBmp);
+                // Nearest-neighbour copies pixels without blending. The saved colours stay exactly
+                // the painted ones.
+                tmpGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+                tmpGraphics.DrawImage(tmpBmpLarge, tmpTopX, tmpTopY);
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    tmpBmp.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                }
+                tmpBmp.Dispose();
+            }
+            else
+            {
+                // The bitmap is sized for A plus B stacked. B is drawn one row higher, so the two
+                // tiles share the row at tileA_height-1.
+                Bitmap tmpBmp = new Bitmap(tileA_width, (tileA_height + tileB_height));
+                tmpGraphics = Graphics.FromImage(tmpBmp);
+                tmpGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+                tmpGraphics.DrawImage(tileA, 0, 0, tileA_width, tileA_height);
+                tmpGraphics.DrawImage(tileB, 0, tileA_height - 1, tileB_width, tileB_height);
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    tmpBmp.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                }
+                tmpBmp.Dispose();
+            }
+
+            // This runs whether or not the dialog was accepted. The name printed by patternPrint
+            // comes from here.
+            nowFilename = saveFileDialog1.FileName;
+            // Plain Save stays disabled until Save As has run once.
+            ToolStripMenuItemSave.Enabled = true;
+            tmpGraphics.Dispose();
+            saveFileDialog1.Dispose();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----ペンローズタイル保存処理----------------------------*/
+        private void ToolStripMenuItemXGA_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+
+            saveFileDialog1.Title = "「くりかえし君３」ペンローズタイルパターンの保存先ファイルを選択してください";
+            saveFileDialog1.RestoreDirectory = true;
+            saveFileDialog1.Filter = "Bitmap(*.bmp)|*.bmp|すべてのファイル(*.*)|*.*";
+            saveFileDialog1.FilterIndex = 0;
+
+            // Only the Penrose tab has a screen image to save. On other tabs the dialog is never
+            // shown.
+            if (tabControl1.SelectedIndex == 1)
+            {
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    bmpPenroseScreen.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                }
+            }
+            saveFileDialog1.Dispose();
+        }
+
+
+
+
+        /*--------------------------------------------------------*/
+        /*-----印刷処理--------------------------------------------*/
+        private void ToolStripMenuItemPrint_Click(object sender, EventArgs e)
+        {
+            System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
+
+            // patternPrint draws the whole job as one page.
+            pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(patternPrint);	//印刷ページを指定する
+
+            PrintDialog printDialog = new PrintDialog();
+            printDialog.Document = pd;
+            if (printDialog.ShowDialog() == DialogResult.OK)
+            {
+                pd.Print();		//印刷
+            }
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----タイルP列保存---------------------------------------*/
+        private void ToolStripMenuItemTileOut_Click(object sender, EventArgs e)
+        {
+            // Saves one repeat unit, plus a copy shifted by the value of shift, and writes an HTML
+            // page that tiles both units.
+            int tmpTopX = 0, tmpTopY = 0, tmpWidth = 0, tmpHeight = 0;
+            // The second crop starts this many pixels further up and left in the large image. Its
+            // repeat boundary falls inside the motif, which gives a different view of the same
+            // tiling.
+            int shift = 25;
+            Graphics tmpGraphics;
+            string Fpath = "";
+            string Fdir = "";
+            string Ffile = "";
+
+
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+
+            saveFileDialog1.Title = "「くりかえし君３」繰り返し単位データの保存先ファイルを選択してください";
+            saveFileDialog1.RestoreDirectory = true;
+            saveFileDialog1.Filter = "Bitmap(*.bmp)|*.bmp|すべてのファイル(*.*)|*.*";
+            saveFileDialog1.FilterIndex = 0;
+
+            if (tabControl1.SelectedIndex == 0)
+            {
+                switch (comboBoxLattice.SelectedIndex)
+                {
+                    case 0://正方格子
+                        tmpWidth = SQUARE_SIZE;
+                        tmpHeight = SQUARE_SIZE;
+                        tmpTopX = (int)-200;
+                        tmpTopY = (int)-200;
+                        break;
+                    case 1://六角格子
+                        tmpWidth = HEX_WIDTH;
+                        // The hexagonal unit is HEX_WIDTH wide and 181 pixels high.
+                        tmpHeight = 181;
+                        // tmpWidth equals HEX_WIDTH here, so the bracket is 0 and the offset is
+                        // -311.
+                        tmpTopX = (int)-311 - (tmpWidth - HEX_WIDTH);
+                        tmpTopY = (int)-329;
+                        break;
+                    case 2://長方格子
+                        tmpWidth = SQUARE_SIZE * 2;
+                        tmpHeight = SQUARE_SIZE;
+                        tmpTopX = (int)-400;
+                        tmpTopY = (int)-200;
+                        break;
+                }
+
+                Bitmap tmpBmp = new Bitmap(tmpWidth, tmpHeight);
+                Bitmap tmpBmp2 = new Bitmap(tmpWidth, tmpHeight);
+                tmpGraphics = Graphics.FromImage(tmpBmp);
+                tmpGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+                tmpGraphics.DrawImage(tmpBmpLarge, tmpTopX, tmpTopY);
+                // The crop for tmpBmp2 is drawn without setting the interpolation mode.
+                tmpGraphics = Graphics.FromImage(tmpBmp2);
+                tmpGraphics.DrawImage(tmpBmpLarge, tmpTopX - shift, tmpTopY - shift);
+                tmpGraphics.Dispose();
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    Fpath = saveFileDialog1.FileName;
+                    Fdir = System.IO.Path.GetDirectoryName(Fpath);
+                    Ffile = System.IO.Path.GetFileName(Fpath);
+
+                    tmpBmp.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                    // The shifted unit goes into the same folder under the chosen name with an
+                    // apostrophe in front. For example, unit.bmp gives 'unit.bmp. The HTML below
+                    // depends on this naming.
+                    tmpBmp2.Save(Fdir + @"\'" + Ffile, System.Drawing.Imaging.ImageFormat.Bmp);
+                }
+                tmpBmp.Dispose();
+                tmpBmp2.Dispose();
+            }
+            saveFileDialog1.Dispose();
+            // This check runs after Dispose, on the name left in the dialog. It is empty when the
+            // dialog was cancelled.
+            if (saveFileDialog1.FileName.ToString() != "")
+            {
+                // The writer below opens in append mode. The old preview file is deleted first so
+                // that each save yields a single page.
+                System.IO.File.Delete(Fdir.ToString() + @"\test_kurikaeshikun3_test.html");
+
+                //テキストファイル作成
+                using (System.IO.StreamWriter outputFile = new System.IO.StreamWriter(Fdir.ToString() + @"\test_kurikaeshikun3_test.html", true, System.Text.Encoding.GetEncoding("shift_jis")))
+                {
+                    // The page is written in Shift_JIS to match its meta charset. The image names
+                    // are written unescaped and relative, so the page only works from the same
+                    // folder as the bitmaps.
+                    outputFile.WriteLine("<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.01 Transitional//EN\">");
+                    outputFile.WriteLine("<html>");
+                    outputFile.WriteLine("<head>");
+                    outputFile.WriteLine("<meta http-equiv=\"Content-Type\" content=\"text/html; charset=Shift_JIS\">");
+                    outputFile.WriteLine("<meta http-equiv=\"Content-Style-Type\" content=\"text/css\">");
+                    outputFile.WriteLine("<title></title></head>");
+                    outputFile.WriteLine("<body>");
+                    outputFile.WriteLine("<table border=\"1\">");
+                    outputFile.WriteLine("<tr>");
+                    outputFile.WriteLine("<th>繰り返し単位</th><th>敷き詰めたパターン</th>");
+                    outputFile.WriteLine("</tr>");
+                    outputFile.WriteLine("<tr>");
+                    outputFile.WriteLine("<td><img src= \"" + Ffile + "\"></td>");
+                    // A cell background repeats the image in both directions. This 800×350 cell
+                    // shows the unit tiled as a pattern.
+                    outputFile.WriteLine("<td background = \"" + Ffile + "\" width = 800 height = 350>　</td>");
+                    outputFile.WriteLine("</tr>");
+                    outputFile.WriteLine("<tr>");
+                    // This row shows the shifted copy saved with the apostrophe prefix.
+                    outputFile.WriteLine("<td><img src= \"'" + Ffile + "\"></td>");
+                    outputFile.WriteLine("<td background = \"'" + Ffile + "\" width = 800 height = 350>　</td>");
+                    outputFile.WriteLine("</tr>");
+                    outputFile.WriteLine("</body>");
+                    outputFile.WriteLine("</html>");
+                }
+            }
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----Undo処理--------------------------------------------*/
+        private void ToolStripMenuItemUndo_Click(object sender, EventArgs e)
+        {
+            undo();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----描画処理後のUndo設定用処理--------------------------*/
+        public void setUndo()
+        {
+            // Pushes the current state onto a five-slot history. Slot 1 is the newest and slot 5
+            // the oldest, which is dropped.
+            Graphics tmpGraphics = Graphics.FromImage(tmpBmpRepeat5);
+            if (tabControl1.SelectedIndex == 0)
+            {
+                // The copies run oldest first, 4→5, then 3→4, and so on. Each slot is read before
+                // it is overwritten. Reversing the order would copy one image into every slot.
+                tmpGraphics = Graphics.FromImage(tmpBmpRepeat5);
+                tmpGraphics.DrawImage(this.tmpBmpRepeat4, 0, 0);
+                tmpGraphics = Graphics.FromImage(tmpBmpRepeat4);
+                tmpGraphics.DrawImage(this.tmpBmpRepeat3, 0, 0);
+                tmpGraphics = Graphics.FromImage(tmpBmpRepeat3);
+                tmpGraphics.DrawImage(this.tmpBmpRepeat2, 0, 0);
+                tmpGraphics = Graphics.FromImage(tmpBmpRepeat2);
+                tmpGraphics.DrawImage(this.tmpBmpRepeat1, 0, 0);
+                tmpGraphics = Graphics.FromImage(tmpBmpRepeat1);
+                switch (comboBoxLattice.SelectedIndex)
+                {
+                    case 0:
+                        // These offsets must match the crop offsets in
+                        // ToolStripMenuItemSaveAs_Click. undo() draws slot 1 back at the matching
+                        // positive position.
+                        tmpGraphics.DrawImage(this.tmpBmpLarge, (int)-200, (int)-200);
+                        break;
+                    case 1:
+                        tmpGraphics.DrawImage(this.tmpBmpLarge, (int)-207, (int)-269);
+                        break;
+                    case 2:
+                        tmpGraphics.DrawImage(this.tmpBmpLarge, (int)-400, (int)-200);
+                        break;
+                    default:
+                        break;
+                }
+            }
+            else if (tabControl1.SelectedIndex == 1)
+            {
+                // The Penrose tab keeps separate five-step histories for tile A and tile B. Both
+                // are pushed together, so they stay in step.
+                tmpGraphics = Graphics.FromImage(tileA5);
+                tmpGraphics.DrawImage(this.tileA4, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileA4);
+                tmpGraphics.DrawImage(this.tileA3, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileA3);
+                tmpGraphics.DrawImage(this.tileA2, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileA2);
+                tmpGraphics.DrawImage(this.tileA1, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileA1);
+                tmpGraphics.DrawImage(this.tileA, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileB5);
+                tmpGraphics.DrawImage(this.tileB4, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileB4);
+                tmpGraphics.DrawImage(this.tileB3, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileB3);
+                tmpGraphics.DrawImage(this.tileB2, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileB2);
+                tmpGraphics.DrawImage(this.tileB1, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileB1);
+                tmpGraphics.DrawImage(this.tileB, 0, 0);
+            }
+            tmpGraphics.Dispose();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----real Undo処理---------------------------------------*/
+        private void undo()
+        {
+            // Restores slot 1, then shifts the history one step toward the newest. Slot 5 keeps
+            // its image, so after the shift slots 4 and 5 hold the same picture.
+            Graphics tmpGraphics = Graphics.FromImage(tmpBmpLarge);
+            if (tabControl1.SelectedIndex == 0)
+            {
+                tmpGraphics = Graphics.FromImage(tmpBmpLarge);
+                switch (comboBoxLattice.SelectedIndex)
+                {
+                    case 0:
+                        // The positive offset puts the saved crop back where setUndo took it from.
+                        // For example, the square crop came from (200,200).
+                        tmpGraphics.DrawImage(this.tmpBmpRepeat1, (int)200, (int)200);
+                        break;
+                    case 1:
+                        tmpGraphics.DrawImage(this.tmpBmpRepeat1, (int)HEXAGON_ZERO_X, (int)HEXAGON_ZERO_Y);
+                        break;
+                    case 2:
+                        tmpGraphics.DrawImage(this.tmpBmpRepeat1, (int)RECTANGLE_ZERO_X, (int)200);
+                        break;
+                }
+                tmpGraphics = Graphics.FromImage(tmpBmpRepeat1);
+                tmpGraphics.DrawImage(this.tmpBmpRepeat2, 0, 0);
+                tmpGraphics = Graphics.FromImage(tmpBmpRepeat2);
+                tmpGraphics.DrawImage(this.tmpBmpRepeat3, 0, 0);
+                tmpGraphics = Graphics.FromImage(tmpBmpRepeat3);
+                tmpGraphics.DrawImage(this.tmpBmpRepeat4, 0, 0);
+                tmpGraphics = Graphics.FromImage(tmpBmpRepeat4);
+                tmpGraphics.DrawImage(this.tmpBmpRepeat5, 0, 0);
+
+                // The tiled view is rebuilt from the restored large image before the picture box
+                // repaints.
+                drawRepeat();
+                pictureBoxRepeat.Refresh();
+            }
+            else if (tabControl1.SelectedIndex == 1)
+            {
+                // Tile A and tile B are restored together. pastePenrose then rebuilds the tiling
+                // from them.
+                tmpGraphics = Graphics.FromImage(tileA);
+                tmpGraphics.DrawImage(this.tileA1, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileA1);
+                tmpGraphics.DrawImage(this.tileA2, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileA2);
+                tmpGraphics.DrawImage(this.tileA3, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileA3);
+                tmpGraphics.DrawImage(this.tileA4, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileA4);
+                tmpGraphics.DrawImage(this.tileA5, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileB);
+                tmpGraphics.DrawImage(this.tileB1, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileB1);
+                tmpGraphics.DrawImage(this.tileB2, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileB2);
+                tmpGraphics.DrawImage(this.tileB3, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileB3);
+                tmpGraphics.DrawImage(this.tileB4, 0, 0);
+                tmpGraphics = Graphics.FromImage(tileB4);
+                tmpGraphics.DrawImage(this.tileB5, 0, 0);
+                pastePenrose();
+                pictureBoxPenrose.Refresh();
+                pictureBoxPenroseSample.Refresh();
+            }
+            tmpGraphics.Dispose();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----講義資料表示----------------------------------------*/
+        private void ToolStripMenuItemAboutLecture_Click(object sender, EventArgs e)
+        {
+            FormAbout _1ST_FORM = new FormAbout();
+
+            //親子関係を構築
+            this.AddOwnedForm(_1ST_FORM);
+            // Right minus half the width is the horizontal centre of the main form. The notes
+            // window is centred on it, 50 pixels below the top edge.
+            _1ST_FORM.Location = new Point(this.Right - (this.Width / 2) - (_1ST_FORM.Width / 2), (this.Top + 50));
+            _1ST_FORM.Show();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----講義録表示------------------------------------------*/
+        private void ToolStripMenuItemAbout_Click_1(object sender, EventArgs e)
+        {
+            FormAbout2 _1ST_FORM = new FormAbout2();
+
+            //親子関係を構築
+            this.AddOwnedForm(_1ST_FORM);
+            _1ST_FORM.Location = new Point(this.Right - (this.Width / 2) - (_1ST_FORM.Width / 2), (this.Top + 50));
+            _1ST_FORM.Show();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----関数------------------------------------------------*/
+        /*--------------------------------------------------------*/
+        /*-----印刷処理関数----------------------------------------*/
+        private void patternPrint(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+
+            // Prints the current tab scaled into the page margins. The file name goes at the top,
+            // and the title and print time go under the image.
+            DateTime now = DateTime.Now;
+            SolidBrush brush = new SolidBrush(System.Drawing.Color.Black);
+            Font fFont = new System.Drawing.Font("MS Gothic", 8);
+            Font lFont = new System.Drawing.Font("MS Mincho", 10);
+            Font mFont = new System.Drawing.Font("MS Mincho", 8);
+            int ScaleHeight = 0;
+            int ScaleWidth = 0;
+
+            if (tabControl1.SelectedIndex == 0)
+            {
+                Rectangle rectRep = e.MarginBounds;
+                ScaleWidth = rectRep.Width;
+                // The height is scaled by the same factor as the width, so the image keeps its
+                // aspect ratio. For example, a 400×400 box on a 650-wide margin prints 650×650.
+                // Multiplying before dividing keeps the integer result exact.
+                ScaleHeight = pictureBoxRepeat.Height * (int)ScaleWidth / pictureBoxRepeat.Width;
+
+                e.Graphics.DrawImage(pictureBoxRepeat.Image, e.MarginBounds.Left, e.MarginBounds.Top + 16, ScaleWidth, ScaleHeight);
+                e.Graphics.DrawString("【くりかえしくん３】", fFont, brush, new Point(e.MarginBounds.Right - 260, e.MarginBounds.Top + ScaleHeight + 20));
+                e.Graphics.DrawString(now.ToString("F"), mFont, brush, new Point(e.MarginBounds.Right - 140, e.MarginBounds.Top + ScaleHeight + 20));
+                e.Graphics.DrawString(nowFilename, lFont, brush, new Point(e.MarginBounds.Left + 5, e.MarginBounds.Top));
+            }
+            else
+            {
+                Rectangle rectPen = e.MarginBounds;
+                // The Penrose screen prints at its on-screen size. The sample fills the width left
+                // to its right.
+                ScaleWidth = rectPen.Width - pictureBoxPenrose.Width;
+                ScaleHeight = pictureBoxPenroseSample.Height * (int)ScaleWidth / pictureBoxPenroseSample.Width;
+
+                e.Graphics.DrawImage(pictureBoxPenrose.Image, e.MarginBounds.Left, e.MarginBounds.Top + 16, pictureBoxPenrose.Width, pictureBoxPenrose.Height);
+                e.Graphics.DrawImage(pictureBoxPenroseSample.Image, e.MarginBounds.Left + pictureBoxPenrose.Width, e.MarginBounds.Top + 16, ScaleWidth, ScaleHeight);
+                e.Graphics.DrawString("【くりかえしくん３】", fFont, brush, new Point(e.MarginBounds.Right - 260, e.MarginBounds.Top + ScaleHeight + 20));
+                e.Graphics.DrawString(now.ToString("F"), mFont, brush, new Point(e.MarginBounds.Right - 140, e.MarginBounds.Top + ScaleHeight + 20));
+                e.Graphics.DrawString(nowFilename, lFont, brush, new Point(e.MarginBounds.Left + 5, e.MarginBounds.Top));
+            }
+            e.HasMorePages = false;   //印刷が複数ページの場合は true
+
+            fFont.Dispose();
+            lFont.Dispose();
+            brush.Dispose();
+        }
+
+
+        /*--------------------------------------------------------*/
+        /*-----ペーストで作成した図の位置を変更する----------------*/
+        private void moveRatticeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (tabControl1.SelectedIndex == 0)
+            {
+                showMoveLattice();
+            }
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----ペースト処理----------------------------------------*/
+        private void ToolStripMenuItemPaste_Click(object sender, EventArgs e)
+        {
+            isPaste = true;
+            removeForms();
+            // Disposing owned forms is expected to empty OwnedForms. The paste form opens only
+            // when none are left, so at most one child form is open at a time.
+            if (this.OwnedForms.Length == 0)
+            {
+                showPasteForm();
+            }
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----カラーボタン押下-------------------------------------*/
+        private void buttonColorSelect_Click(object sender, EventArgs e)
+        {
+            ColorDialog colorDialog1 = new ColorDialog();
+
+            colorDialog1.Color = buttonColor.BackColor;
+            // CustomColors takes ints in 0x00BBGGRR order. For example, 0xFF0000 appears as blue
+            // and 0x0000FF as red.
+            colorDialog1.CustomColors = new int[] {
+                0x010101, 0xFEFEFE, 0xFF0000, 0x00FF00,
+                0x0000FF, 0xFFFF00, 0x00FFFF, 0xFF00FF,
+                0x6F0000,
+				0x006F00,
+				0x006FFF,
+				0x6F00FF,
+				0x3FF02F,
+				0x3F2FF3,
+				0xF03F2F,
+				0x2F3FF3
+			  };
+            if (colorDialog1.ShowDialog() == DialogResult.OK)
+            {
+                buttonColor.BackColor = colorDialog1.Color;
+            }
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----ラジオボタン押下------------------------------------*/
+        private void radioButtonFill_CheckedChanged(object sender, EventArgs e)
+        {
+            //塗りつぶしラジオボタンクリック
+
+            if (tabControl1.SelectedIndex == 0)
+            {
+                // Fill works on whole areas, so every mirror and rotation option is switched off
+                // after setupRadiobuttun resets them.
+                setupRadiobuttun();
+                radioButtonMirror30.Enabled = false;
+                radioButtonMirror30N.Enabled = false;
+                radioButtonMirror45.Enabled = false;
+                radioButtonMirror45N.Enabled = false;
+                radioButtonMirror60.Enabled = false;
+                radioButtonMirror60N.Enabled = false;
+                radioButtonMirrorHorizontal.Enabled = false;
+                radioButtonMirrorVertical.Enabled = false;
+                radioButtonRotation1.Enabled = false;
+                radioButtonRotation2.Enabled = false;
+                radioButtonRotation3.Enabled = false;
+                radioButtonRotation4.Enabled = false;
+                radioButtonRotation6.Enabled = false;
+            }
+            catchZoomDispose();
+            removeForms();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----Zoomラジオボタン押下---------------------------------*/
+        private void radioButtonZoom_CheckedChanged(object sender, EventArgs e)
+        {
+            //拡大ラジオボタンクリック
+            if (tabControl1.SelectedIndex == 0)
+            {
+                // Any zoom state and child forms are cleared before the symmetry options are reset
+                // and disabled.
+                catchZoomDispose();
+                removeForms();
+                setupRadiobuttun();
+                radioButtonMirror30.Enabled = false;
+                radioButtonMirror30N.Enabled = false;
+                radioButtonMirror45.Enabled = false;
+                radioButtonMirror45N.Enabled = false;
+                radioButtonMirror60.Enabled = false;
+                radioButtonMirror60N.Enabled = false;
+                radioButtonMirrorHorizontal.Enabled = false;
+                radioButtonMirrorVertical.Enabled = false;
+                radioButtonRotation1.Enabled = false;
+                radioButtonRotation2.Enabled = false;
+                radioButtonRotation3.Enabled = false;
+                radioButtonRotation4.Enabled = false;
+                radioButtonRotation6.Enabled = false;
+            }
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----筆ラジオボタン押下----------------------------------*/
+        private void radioButtonBrush_CheckedChanged(object sender, EventArgs e)
+        {
+            //筆ラジオボタンクリック
+            if (tabControl1.SelectedIndex == 0)
+            {
+                // Brush keeps the options as setupRadiobuttun leaves them and does not disable
+                // any.
+                setupRadiobuttun();
+            }
+            catchZoomDispose();
+            removeForms();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----生成中のフォームを閉じる----------------------------*/
+        private void removeForms()
+        {
+            int a = 0;
+            // OwnedForms returns an array, so disposing the forms inside the loop does not change
+            // what is iterated. The loop runs from the last form to the first.
+            Form[] forms = this.OwnedForms;
+            a = forms.Length;
+            while (a > 0)
+            {
+                a--;
+                forms[a].Dispose();
+            }
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----直線ラジオボタン押下--------------------------------*/
+        private void radioButtonLine_CheckedChanged(object sender, EventArgs e)
+        {
+            //直線ラジオボタンクリック
+            if (tabControl1.SelectedIndex == 0)
+            {
+                setupRadiobuttun();
+            }
+            catchZoomDispose();
+            removeForms();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----以下カラーボタン押下-------------------------------*/
+        private void buttonRed_MouseUp(object sender, MouseEventArgs e)
+        {
+            // Each palette button copies its own back colour into the current colour swatch.
+            buttonColor.BackColor = buttonRed.BackColor;
+        }
+
+        private void buttonPurple_MouseUp(object sender, MouseEventArgs e)
+        {
+            buttonColor.BackColor = buttonPurple.BackColor;
+        }
+
+        private void buttonGreen_MouseUp(object sender, MouseEventArgs e)
+        {
+            buttonColor.BackColor = buttonGreen.BackColor;
+        }
+
+        private void buttonBlue_MouseUp(object sender, MouseEventArgs e)
+        {
+            buttonColor.BackColor = buttonBlue.BackColor;
+        }
+
+        private void buttonBrown_MouseUp(object sender, MouseEventArgs e)
+        {
+            buttonColor.BackColor = buttonBrown.BackColor;
+        }
+
+        private void buttonBlack_MouseUp(object sender, MouseEventArgs e)
+        {
+            buttonColor.BackColor = buttonBlack.BackColor;
+        }
+
+        private void buttonOrange_MouseUp(object sender, MouseEventArgs e)
+        {
+            buttonColor.BackColor = buttonOrange.BackColor;
+        }
+
+        private void buttonPink_MouseUp(object sender, MouseEventArgs e)
+        {
+            buttonColor.BackColor = buttonPink.BackColor;
+        }
+
+        private void buttonYellowGreen_MouseUp(object sender, MouseEventArgs e)
+        {
+            buttonColor.BackColor = buttonYellowGreen.BackColor;
+        }
+
+        private void buttonSkyblue_MouseUp(object sender, MouseEventArgs e)
+        {
+            buttonColor.BackColor = buttonSkyblue.BackColor;
+        }
+
+        private void buttonYellow_MouseUp(object sender, MouseEventArgs e)
+        {
+            buttonColor.BackColor = buttonYellow.BackColor;
+        }
+
+        private void buttonWhite_Click(object sender, EventArgs e)
+        {
+            buttonColor.BackColor = buttonWhite.BackColor;
+        }
+
+        private void buttonGray_Click(object sender, EventArgs e)
+        {
+            buttonColor.BackColor = buttonGray.BackColor;
+        }
+
+        private void buttonPaleBlue_Click(object sender, EventArgs e)
+        {
+            buttonColor.BackColor = buttonPaleBlue.BackColor;
+        }
+
+        private void buttonDarkYellowGreen_Click(object sender, EventArgs e)
+        {
+            buttonColor.BackColor = buttonDarkYellowGreen.BackColor;
+        }
+
+        private void buttonTomato_Click(object sender, EventArgs e)
+        {
+            buttonColor.BackColor = buttonTomato.BackColor;
+        }
+
+        private void buttonPeru_Click(object sender, EventArgs e)
+        {
+            buttonColor.BackColor = buttonPeru.BackColor;
+        }
+
+        private void buttonFuchsia_Click(object sender, EventArgs e)
+        {
+            buttonColor.BackColor = buttonFuchsia.BackColor;
+        }
+
+    }//FormMain終了
+}//kurikaeshikun3終了
