@@ -701,7 +701,7 @@ namespace kurikaeshikun3
                 Pen p;
                 SolidBrush brush;
 
-                Color col = this.buttonColorSelect.BackColor;
+                Color col = this.buttonColor.BackColor;
                 // Nothing is drawn while the selected colour is pure white. Colours are compared
                 // as ARGB, so a named white and an RGB white count as equal.
                 if (col.ToArgb() == Color.White.ToArgb())

@@ -523,12 +523,12 @@ namespace kurikaeshikun3
         /// </summary>
         private void pastePenrose()
         {
-            // Both tiles are centred horizontally in the picture box. Tile A is placed 20 px from
-            // the top and tile B at 175 px, so the zones that drawPoint and MouseMove test must
-            // stay in step with these offsets.
-            int penroseOffsetX = pictureBoxPenrose.Width / 2 - tileA.Width / 2;
+            // Both tiles are centred horizontally in the picture box's designed width, not its
+            // scaled one. Tile A is placed 20 px from the top and tile B at 175 px, so the zones
+            // that drawPoint and MouseMove test must stay in step with these offsets.
+            int penroseOffsetX = PICTURE_BOX_PENROSE_WIDTH / 2 - tileA.Width / 2;
             int penroseOffsetY = 20;
-            int penroseOffsetX2 = pictureBoxPenrose.Width / 2 - tileB.Width / 2;
+            int penroseOffsetX2 = PICTURE_BOX_PENROSE_WIDTH / 2 - tileB.Width / 2;
             int penroseOffsetY2 = 175;
             // offsetX pushes each coloured guide 10 px off its tile edge so it does not cover the
             // art. It is also the diameter of the end dot.
@@ -554,9 +554,9 @@ namespace kurikaeshikun3
                 using (Font f = new Font("ＭＳ Ｐ ゴシック", 9))
                 {
                     b.Color = Color.Orange;
-                    g.DrawString("青は水色に、\n　　赤は橙に繋がる", f, b, 0, this.pictureBoxPenrose.Height - 45);
+                    g.DrawString("青は水色に、\n　　赤は橙に繋がる", f, b, 0, PICTURE_BOX_PENROSE_HEIGHT - 45);
                     b.Color = Color.Red;
-                    g.DrawString("描画に白は使えない", f, b, 0, this.pictureBoxPenrose.Height - 15);
+                    g.DrawString("描画に白は使えない", f, b, 0, PICTURE_BOX_PENROSE_HEIGHT - 15);
                 }
 
                 // Each tile's colour at pixel (0,0) becomes transparent. Painting writes white

@@ -470,5 +470,63 @@ namespace kurikaeshikun3
 			}
 		}
 
+		/// <summary>
+		/// 塗りつぶし開始点から上（yが増える向き）へ塗り進める
+		/// </summary>
+		private void scanUp(int x, int y, int scanLimitDown, int scanLimitUp, int scanLimitRight, int scanLimitLeft, System.Drawing.Color startColor)
+		{
+			scanVertical(x, y, 1, scanLimitDown, scanLimitUp, scanLimitRight, scanLimitLeft, startColor);
+		}
+
+		/// <summary>
+		/// 塗りつぶし開始点のひとつ下（yが減る向き）から塗り進める
+		/// </summary>
+		private void scanDown(int x, int y, int scanLimitDown, int scanLimitUp, int scanLimitRight, int scanLimitLeft, System.Drawing.Color startColor)
+		{
+			scanVertical(x, y - 1, -1, scanLimitDown, scanLimitUp, scanLimitRight, scanLimitLeft, startColor);
+		}
+
+		/// <summary>
+		/// 縦一列をstepの向きに塗り、左右で新しく始まるstartColorの並びを開始点としてスタックに積む
+		/// </summary>
+		private void scanVertical(int x, int y, int step, int scanLimitDown, int scanLimitUp, int scanLimitRight, int scanLimitLeft, System.Drawing.Color startColor)
+		{
+			// 周期的繰り返し画面は作業用の大きな画像、ペンローズ画面はクリックされたタイルを塗る
+			System.Drawing.Bitmap bmp = (tabControl1.SelectedIndex == 0) ? tmpBmpLarge : (isTileA ? tileA : tileB);
+			bool leftRun = false;
+			bool rightRun = false;
+
+			if (x <= scanLimitLeft || scanLimitRight <= x)
+			{
+				return;
+			}
+			while (scanLimitDown < y && y < scanLimitUp && bmp.GetPixel(x, y).ToArgb() == startColor.ToArgb())
+			{
+				bmp.SetPixel(x, y, this.buttonColor.BackColor);
+
+				// 左側
+				if (scanLimitLeft < x - 1)
+				{
+					bool isStart = bmp.GetPixel(x - 1, y).ToArgb() == startColor.ToArgb();
+					if (isStart && !leftRun)
+					{
+						startPoints.Push(new System.Drawing.Point(x - 1, y));
+					}
+					leftRun = isStart;
+				}
+				// 右側
+				if (x + 1 < scanLimitRight)
+				{
+					bool isStart = bmp.GetPixel(x + 1, y).ToArgb() == startColor.ToArgb();
+					if (isStart && !rightRun)
+					{
+						startPoints.Push(new System.Drawing.Point(x + 1, y));
+					}
+					rightRun = isStart;
+				}
+				y += step;
+			}
+		}
+
 	}
 }

@@ -12,16 +12,44 @@ namespace kurikaeshikun3
         /*-----保存処理--------------------------------------------*/
         private void ToolStripMenuItemSaveAs_Click(object sender, EventArgs e)
         {
-            // The crop size and offset are set per lattice. If the lattice index is outside 0–2,
-            // all four stay 0 and the Bitmap constructor throws.
-            int tmpTopX = 0, tmpTopY = 0, tmpWidth = 0, tmpHeight = 0;
-            Graphics tmpGraphics;
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
 
             saveFileDialog1.Title = "「くりかえし君３」データの保存先ファイルを選択してください";
             saveFileDialog1.RestoreDirectory = true;
             saveFileDialog1.Filter = "Bitmap(*.bmp)|*.bmp|すべてのファイル(*.*)|*.*";
             saveFileDialog1.FilterIndex = 0;
+
+            Bitmap tmpBmp = makeSaveBitmap();
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                tmpBmp.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                // The name printed by patternPrint and written by Save comes from here. Plain
+                // Save stays disabled until Save As has saved once.
+                nowFilename = saveFileDialog1.FileName;
+                ToolStripMenuItemSave.Enabled = true;
+            }
+            tmpBmp.Dispose();
+            saveFileDialog1.Dispose();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----上書き保存処理--------------------------------------*/
+        private void ToolStripMenuItemSave_Click(object sender, EventArgs e)
+        {
+            Bitmap tmpBmp = makeSaveBitmap();
+            tmpBmp.Save(nowFilename, System.Drawing.Imaging.ImageFormat.Bmp);
+            tmpBmp.Dispose();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----保存する画像の切り出し------------------------------*/
+        private Bitmap makeSaveBitmap()
+        {
+            // The crop size and offset are set per lattice. If the lattice index is outside 0–2,
+            // all four stay 0 and the Bitmap constructor throws.
+            int tmpTopX = 0, tmpTopY = 0, tmpWidth = 0, tmpHeight = 0;
+            Graphics tmpGraphics;
+            Bitmap tmpBmp;
 
             // Tab 0 is the lattice editor. Every other tab takes the Penrose branch, which stacks
             // tile A above tile B.
@@ -56,41 +84,99 @@ namespace kurikaeshikun3
                         tmpTopY = (int)-200;
                         break;
                 }
-                Bitmap tmpBmp = new Bitmap(tmpWidth, tmpHeight);
+                tmpBmp = new Bitmap(tmpWidth, tmpHeight);
                 tmpGraphics = Graphics.FromImage(tmpBmp);
                 // Nearest-neighbour copies pixels without blending. The saved colours stay exactly
                 // the painted ones.
                 tmpGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
                 tmpGraphics.DrawImage(tmpBmpLarge, tmpTopX, tmpTopY);
-                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
-                {
-                    tmpBmp.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
-                }
-                tmpBmp.Dispose();
             }
             else
             {
                 // The bitmap is sized for A plus B stacked. B is drawn one row higher, so the two
                 // tiles share the row at tileA_height-1.
-                Bitmap tmpBmp = new Bitmap(tileA_width, (tileA_height + tileB_height));
+                tmpBmp = new Bitmap(tileA_width, (tileA_height + tileB_height));
                 tmpGraphics = Graphics.FromImage(tmpBmp);
                 tmpGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
                 tmpGraphics.DrawImage(tileA, 0, 0, tileA_width, tileA_height);
                 tmpGraphics.DrawImage(tileB, 0, tileA_height - 1, tileB_width, tileB_height);
-                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
-                {
-                    tmpBmp.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
-                }
-                tmpBmp.Dispose();
             }
-
-            // This runs whether or not the dialog was accepted. The name printed by patternPrint
-            // comes from here.
-            nowFilename = saveFileDialog1.FileName;
-            // Plain Save stays disabled until Save As has run once.
-            ToolStripMenuItemSave.Enabled = true;
             tmpGraphics.Dispose();
-            saveFileDialog1.Dispose();
+            return tmpBmp;
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----読み込み処理----------------------------------------*/
+        private void ToolStripMenuItemRead_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+
+            openFileDialog1.Title = "「くりかえし君３」データの読み込み元ファイルを選択してください";
+            openFileDialog1.RestoreDirectory = true;
+            openFileDialog1.Filter = "Bitmap(*.bmp)|*.bmp|すべてのファイル(*.*)|*.*";
+            openFileDialog1.FilterIndex = 0;
+
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                Bitmap tmpBmp = new Bitmap(openFileDialog1.FileName);
+                Graphics tmpGraphics;
+                if (tabControl1.SelectedIndex == 0)
+                {
+                    // 名前をつけて保存で切り出した位置に戻す（undoと同じ位置）
+                    tmpGraphics = Graphics.FromImage(tmpBmpLarge);
+                    switch (comboBoxLattice.SelectedIndex)
+                    {
+                        case 0:
+                            tmpGraphics.DrawImage(tmpBmp, 200, 200, tmpBmp.Width, tmpBmp.Height);
+                            break;
+                        case 1:
+                            tmpGraphics.DrawImage(tmpBmp, HEXAGON_ZERO_X, HEXAGON_ZERO_Y, tmpBmp.Width, tmpBmp.Height);
+                            break;
+                        case 2:
+                            tmpGraphics.DrawImage(tmpBmp, RECTANGLE_ZERO_X, 200, tmpBmp.Width, tmpBmp.Height);
+                            break;
+                    }
+                    drawRepeat();
+                    pictureBoxRepeat.Refresh();
+                }
+                else
+                {
+                    // タイルAの下にタイルBが１行重ねて積まれている。ファイルでは透明な角が黒に
+                    // なるので、描画の後と同じくタイルの角を白で覆う
+                    SolidBrush brush = new SolidBrush(Color.White);
+                    tmpGraphics = Graphics.FromImage(tileA);
+                    tmpGraphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
+                    tmpGraphics.DrawImage(tmpBmp, 0, 0, tmpBmp.Width, tmpBmp.Height);
+                    tmpGraphics.FillPolygon(brush, spriteCoverPointsA1);
+                    tmpGraphics.FillPolygon(brush, spriteCoverPointsA2);
+                    tmpGraphics.FillPolygon(brush, spriteCoverPointsA3);
+                    tmpGraphics.FillPolygon(brush, spriteCoverPointsA4);
+                    tmpGraphics.Dispose();
+                    tmpGraphics = Graphics.FromImage(tileB);
+                    tmpGraphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
+                    tmpGraphics.DrawImage(tmpBmp, 0, -(tileA_height - 1), tmpBmp.Width, tmpBmp.Height);
+                    tmpGraphics.FillPolygon(brush, spriteCoverPointsB1);
+                    tmpGraphics.FillPolygon(brush, spriteCoverPointsB2);
+                    tmpGraphics.FillPolygon(brush, spriteCoverPointsB3);
+                    tmpGraphics.FillPolygon(brush, spriteCoverPointsB4);
+                    brush.Dispose();
+                    pastePenrose();
+                    pictureBoxPenrose.Refresh();
+                    pictureBoxPenroseSample.Refresh();
+                }
+                tmpGraphics.Dispose();
+                tmpBmp.Dispose();
+                nowFilename = openFileDialog1.FileName;
+                ToolStripMenuItemSave.Enabled = true;
+            }
+            openFileDialog1.Dispose();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----終了処理--------------------------------------------*/
+        private void 終了ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
         /*--------------------------------------------------------*/
@@ -718,6 +804,272 @@ namespace kurikaeshikun3
         private void buttonFuchsia_Click(object sender, EventArgs e)
         {
             buttonColor.BackColor = buttonFuchsia.BackColor;
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----格子移動ウィンドウ表示------------------------------*/
+        private void showMoveLattice()
+        {
+            FormMoveLattice formMoveLattice = new FormMoveLattice();
+
+            formMoveLattice.buttonRight.Click += new EventHandler(buttonMoveLattice_Click);
+            formMoveLattice.buttonLeft.Click += new EventHandler(buttonMoveLattice_Click);
+            formMoveLattice.buttonDown.Click += new EventHandler(buttonMoveLattice_Click);
+            formMoveLattice.buttonUp.Click += new EventHandler(buttonMoveLattice_Click);
+            //親子関係を構築
+            this.AddOwnedForm(formMoveLattice);
+            formMoveLattice.Location = new Point(this.Right, this.Top + 50);
+            formMoveLattice.Show();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----格子移動ボタン押下----------------------------------*/
+        private void buttonMoveLattice_Click(object sender, EventArgs e)
+        {
+            // Each button's Tag holds its step. The lattice lines move within one cell of the
+            // current lattice; the drawing itself stays where it is.
+            Point move = (Point)((Button)sender).Tag;
+            int cellWidth = SQUARE_SIZE;
+            int cellHeight = SQUARE_SIZE;
+            switch (comboBoxLattice.SelectedIndex)
+            {
+                case 1: //六角格子
+                    cellWidth = HEX_WIDTH;
+                    cellHeight = HEX_HEIGHT;
+                    break;
+                case 2: //長方形
+                    cellWidth = SQUARE_SIZE * 2;
+                    break;
+            }
+            diffLatticeX = (diffLatticeX + move.X) % cellWidth;
+            diffLatticeY = (diffLatticeY + move.Y) % cellHeight;
+            checkBoxMakeLattice.Checked = true;
+            drawRepeat();
+            pictureBoxRepeat.Refresh();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----貼付ウィンドウ表示----------------------------------*/
+        private void showPasteForm()
+        {
+            FormPaste formPaste = new FormPaste();
+            Image clipImage = Clipboard.ContainsImage() ? Clipboard.GetImage() : null;
+            Graphics g = Graphics.FromImage(bmpPastebuffer);
+
+            // The buffer keeps the clipboard image at its own size; what does not fit is cut off
+            // and the rest stays transparent.
+            g.Clear(Color.Transparent);
+            if (clipImage != null)
+            {
+                g.DrawImage(clipImage, 0, 0, clipImage.Width, clipImage.Height);
+                clipImage.Dispose();
+            }
+            else
+            {
+                formPaste.labelMessage.Text = "クリップボードに画像がありません";
+                formPaste.buttonPaste.Enabled = false;
+            }
+            g.Dispose();
+            isPaste = (clipImage != null);
+
+            // Until the user clicks, the paste goes to the cell nearest the last point.
+            getRepeatCenter(zoomX, zoomY);
+            pasetCenterX = centerX;
+            pasetCenterY = centerY;
+
+            formPaste.pictureBoxPaste.Image = bmpPastebuffer;
+            formPaste.buttonPaste.Click += new EventHandler(buttonPaste_Click);
+            formPaste.Disposed += new EventHandler(formPaste_Disposed);
+            //親子関係を構築
+            this.AddOwnedForm(formPaste);
+            formPaste.Location = new Point(this.Right, this.Top + 50);
+            formPaste.Show();
+            drawRepeat();
+            pictureBoxRepeat.Refresh();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----貼付範囲の表示--------------------------------------*/
+        private void drawPasteArea()
+        {
+            Graphics g = Graphics.FromImage(pictureBoxRepeat.Image);
+            Pen p = new Pen(Color.Red, 1);
+            g.DrawRectangle(p, zoomX - bmpPastebuffer.Width / 2 - 1, zoomY - bmpPastebuffer.Height / 2 - 1, bmpPastebuffer.Width + 1, bmpPastebuffer.Height + 1);
+            p.Dispose();
+            g.Dispose();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----貼付画像の下見表示----------------------------------*/
+        private void pasteClipImage()
+        {
+            Graphics g = Graphics.FromImage(pictureBoxRepeat.Image);
+            g.DrawImage(bmpPastebuffer, zoomX - bmpPastebuffer.Width / 2, zoomY - bmpPastebuffer.Height / 2, bmpPastebuffer.Width, bmpPastebuffer.Height);
+            g.Dispose();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----貼付ボタン押下--------------------------------------*/
+        private void buttonPaste_Click(object sender, EventArgs e)
+        {
+            // The buffer's place relative to its cell centre, as makeSymmetry turns a click into
+            // a point relative to the centre.
+            int left = zoomX - 5 - pasetCenterX - bmpPastebuffer.Width / 2;
+            int top = zoomY - 5 - pasetCenterY - bmpPastebuffer.Height / 2;
+            // One cell's step across, the sideways shift of each next row, and the row step.
+            int stepX = SQUARE_SIZE, shiftX = 0, stepY = SQUARE_SIZE;
+            int tmpCenterX = SQUARE_CENTER_X, tmpCenterY = SQUARE_CENTER_Y;
+
+            switch (comboBoxLattice.SelectedIndex)
+            {
+                case 1: //六角格子
+                    stepX = HEX_WIDTH;
+                    shiftX = HEX_WIDTH / 2;
+                    stepY = 90;
+                    tmpCenterX = HEXAGON_CENTER_X;
+                    tmpCenterY = HEXAGON_CENTER_Y;
+                    break;
+                case 2: //長方形
+                    stepX = SQUARE_SIZE * 2;
+                    tmpCenterX = RECTANGLE_CENTER_X;
+                    tmpCenterY = RECTANGLE_CENTER_Y;
+                    break;
+            }
+            setUndo();
+            Graphics g = Graphics.FromImage(tmpBmpLarge);
+            // Copies that fall outside the bitmap are clipped by GDI+.
+            for (int i = -4; i <= 4; i++)
+            {
+                for (int j = -4; j <= 4; j++)
+                {
+                    g.DrawImage(bmpPastebuffer, tmpCenterX + left + stepX * i + shiftX * j, tmpCenterY + top + stepY * j, bmpPastebuffer.Width, bmpPastebuffer.Height);
+                }
+            }
+            g.Dispose();
+            ((Button)sender).FindForm().Dispose();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----貼付ウィンドウが閉じられた--------------------------*/
+        private void formPaste_Disposed(object sender, EventArgs e)
+        {
+            isPaste = false;
+            drawRepeat();
+            pictureBoxRepeat.Refresh();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----ピクセル修正ウィンドウ表示--------------------------*/
+        private void closeup(int x, int y)
+        {
+            zoomX = x;
+            zoomY = y;
+            formZoom = new FormZoom();
+            formZoom.pictureBoxZoom.MouseUp += new MouseEventHandler(pictureBoxZoom_MouseUp);
+            formZoom.Disposed += new EventHandler(formZoom_Disposed);
+            //親子関係を構築
+            this.AddOwnedForm(formZoom);
+            formZoom.Location = new Point(this.Right, this.Top + 50);
+            formZoom.Show();
+            redrawView();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----拡大範囲の表示--------------------------------------*/
+        private void drawZoomArea()
+        {
+            if (formZoom == null)
+            {
+                return;
+            }
+            Bitmap view = (Bitmap)((tabControl1.SelectedIndex == 0) ? pictureBoxRepeat.Image : pictureBoxPenrose.Image);
+            int left = zoomX - ZOOM_SIZE / 2;
+            int top = zoomY - ZOOM_SIZE / 2;
+            Graphics g = Graphics.FromImage(formZoom.pictureBoxZoom.Image);
+            SolidBrush b = new SolidBrush(Color.Gray);
+
+            // Each pixel becomes a ZOOM_RATE square with a one-pixel grey gap, so single pixels
+            // can be told apart. The frame is drawn on the view afterwards, so it is not copied.
+            g.FillRectangle(b, 0, 0, ZOOM_SIZE * ZOOM_RATE, ZOOM_SIZE * ZOOM_RATE);
+            for (int i = 0; i < ZOOM_SIZE; i++)
+            {
+                for (int j = 0; j < ZOOM_SIZE; j++)
+                {
+                    if (0 <= left + i && left + i < view.Width && 0 <= top + j && top + j < view.Height)
+                    {
+                        b.Color = view.GetPixel(left + i, top + j);
+                        g.FillRectangle(b, i * ZOOM_RATE, j * ZOOM_RATE, ZOOM_RATE - 1, ZOOM_RATE - 1);
+                    }
+                }
+            }
+            b.Dispose();
+            g.Dispose();
+            formZoom.pictureBoxZoom.Refresh();
+
+            g = Graphics.FromImage(view);
+            Pen p = new Pen(Color.Red, 1);
+            g.DrawRectangle(p, left - 1, top - 1, ZOOM_SIZE + 1, ZOOM_SIZE + 1);
+            p.Dispose();
+            g.Dispose();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----拡大ウィンドウのクリック----------------------------*/
+        private void pictureBoxZoom_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left)
+            {
+                return;
+            }
+            // The zoom branches of drawRepeatPoints and drawPoint set the pixel one right of and
+            // below the point they are given, so the clicked pixel is handed over less one.
+            int x = zoomX - ZOOM_SIZE / 2 + e.X / ZOOM_RATE - 1;
+            int y = zoomY - ZOOM_SIZE / 2 + e.Y / ZOOM_RATE - 1;
+
+            this.setUndo();
+            if (tabControl1.SelectedIndex == 0)
+            {
+                this.getRepeatCenter(x, y);
+                this.makeSymmetry(x, y, true);
+            }
+            else
+            {
+                this.drawPoint(x, y, true);
+            }
+            redrawView();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----拡大ウィンドウが閉じられた--------------------------*/
+        private void formZoom_Disposed(object sender, EventArgs e)
+        {
+            catchZoomDispose();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----拡大ウィンドウを閉じた後の再描画--------------------*/
+        private void catchZoomDispose()
+        {
+            // Without a close-up, drawZoomArea draws no frame, so the redraw leaves none.
+            formZoom = null;
+            redrawView();
+        }
+
+        /*--------------------------------------------------------*/
+        /*-----表示中のタブを描き直す------------------------------*/
+        private void redrawView()
+        {
+            if (tabControl1.SelectedIndex == 0)
+            {
+                drawRepeat();
+                pictureBoxRepeat.Refresh();
+            }
+            else
+            {
+                pastePenrose();
+                pictureBoxPenrose.Refresh();
+                pictureBoxPenroseSample.Refresh();
+            }
         }
 
     }//FormMain終了

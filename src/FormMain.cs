@@ -91,6 +91,11 @@ namespace kurikaeshikun3
         /// Pixels left between the Penrose tiles.
         /// </summary>
         const int GAPSIZE = 2;
+        /// <summary>
+        /// ピクセル修正で拡大する範囲（ドット数）と拡大率
+        /// </summary>
+        const int ZOOM_SIZE = 30;
+        const int ZOOM_RATE = 10;
 
         #endregion
 
@@ -196,6 +201,10 @@ namespace kurikaeshikun3
         /// </summary>
         bool isPaste;
         int pasetCenterX, pasetCenterY;
+        /// <summary>
+        /// 開いているピクセル修正の拡大ウィンドウ。閉じていればnull
+        /// </summary>
+        FormZoom formZoom;
         #endregion
 
         /// <summary>
