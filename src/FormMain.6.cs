@@ -292,7 +292,7 @@ namespace kurikaeshikun3
                     // The shifted unit goes into the same folder under the chosen name with an
                     // apostrophe in front. For example, unit.bmp gives 'unit.bmp. The HTML below
                     // depends on this naming.
-                    tmpBmp2.Save(Fdir + @"\'" + Ffile, System.Drawing.Imaging.ImageFormat.Bmp);
+                    tmpBmp2.Save(System.IO.Path.Combine(Fdir, "'" + Ffile), System.Drawing.Imaging.ImageFormat.Bmp);
                 }
                 tmpBmp.Dispose();
                 tmpBmp2.Dispose();
