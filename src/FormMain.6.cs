@@ -853,7 +853,7 @@ namespace kurikaeshikun3
         private void showPasteForm()
         {
             FormPaste formPaste = new FormPaste();
-            Image clipImage = Clipboard.ContainsImage() ? Clipboard.GetImage() : null;
+            Image clipImage = Clipboard.GetImage();
             Graphics g = Graphics.FromImage(bmpPastebuffer);
 
             // The buffer keeps the clipboard image at its own size; what does not fit is cut off

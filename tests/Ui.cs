@@ -45,6 +45,11 @@ namespace kurikaeshikun3.Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
+        public static void Set(this object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, Any).SetValue(owner, value);
+        }
+
         public static object Call(this object owner, string name, params object[] args)
         {
             return owner.GetType().GetMethod(name, Any).Invoke(owner, args);
