@@ -853,7 +853,16 @@ namespace kurikaeshikun3
         private void showPasteForm()
         {
             FormPaste formPaste = new FormPaste();
-            Image clipImage = Clipboard.GetImage();
+            Image clipImage = null;
+            // Mono's X11 clipboard throws on an image that another program copied; the window
+            // then reports no image instead of the program ending.
+            try
+            {
+                clipImage = Clipboard.GetImage();
+            }
+            catch (ExecutionEngineException)
+            {
+            }
             Graphics g = Graphics.FromImage(bmpPastebuffer);
 
             // The buffer keeps the clipboard image at its own size; what does not fit is cut off

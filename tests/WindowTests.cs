@@ -157,6 +157,22 @@ namespace kurikaeshikun3.Tests
             Assert.Equal("クリップボードに画像がありません", paste.Get<Label>("labelMessage").Text);
             Assert.False(paste.Get<Button>("buttonPaste").Enabled);
             Assert.False(form.Get<bool>("isPaste"));
+
+            // An image copied by another X program, which Mono's clipboard cannot read.
+            string png = System.IO.Path.Combine(Ui.TempDir(), "blue.png");
+            new Bitmap(20, 20).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo("xclip", "-quiet -selection clipboard -t image/png -i " + png);
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            info.RedirectStandardError = true;
+            using (System.Diagnostics.Process xclip = System.Diagnostics.Process.Start(info))
+            {
+                System.Threading.Thread.Sleep(500);
+                form.Choose("ToolStripMenuItemPaste");
+                xclip.Kill();
+            }
+            Assert.False(form.Owned<FormPaste>().Get<Button>("buttonPaste").Enabled);
+            Assert.False(form.Get<bool>("isPaste"));
         }
 
         [Theory]
