@@ -125,6 +125,8 @@ namespace kurikaeshikun3.Tests
             Assert.Equal(Ui.Red, form.Argb("pictureBoxRepeat", 60, 60));
             Assert.Equal(Ui.Red, form.Argb("pictureBoxRepeat", 160, 260));
 
+            // A cancelled Save As keeps the file that Save writes to.
+            Ui.Answer(null, () => form.Choose("ToolStripMenuItemSaveAs"));
             form.Tap("pictureBoxRepeat", 80, 80);
             form.Choose("ToolStripMenuItemSave");
             Assert.Equal(Ui.Red, Argb(path, 75, 75));
