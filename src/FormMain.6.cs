@@ -1052,7 +1052,12 @@ namespace kurikaeshikun3
         /*-----拡大ウィンドウが閉じられた--------------------------*/
         private void formZoom_Disposed(object sender, EventArgs e)
         {
-            catchZoomDispose();
+            // The tools call catchZoomDispose before removeForms, which leaves formZoom null; only
+            // a close-up still held here, as when its own window is closed, needs the redraw.
+            if (sender == formZoom)
+            {
+                catchZoomDispose();
+            }
         }
 
         /*--------------------------------------------------------*/
