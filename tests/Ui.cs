@@ -96,7 +96,7 @@ namespace kurikaeshikun3.Tests
 
         public static void Pick(this Form form, string radio)
         {
-            form.Get<ButtonBase>(radio).GetType().GetProperty("Checked").SetValue(form.Get<ButtonBase>(radio), true, null);
+            form.Get<RadioButton>(radio).Checked = true;
         }
 
         public static int Argb(this Form form, string image, int x, int y)

@@ -67,7 +67,7 @@ namespace kurikaeshikun3.Tests
             Assert.Equal(Blue, form.Argb("pictureBoxRepeat", 85, 245));
             Assert.Equal(GhostWhite, form.Argb("pictureBoxRepeat", 186, 145));
             Assert.Equal(GhostWhite, form.Argb("pictureBoxRepeat", 185, 146));
-            Assert.Equal(Blue, zoom.Get<PictureBox>("pictureBoxZoom").Image is Bitmap ? ((Bitmap)zoom.Get<PictureBox>("pictureBoxZoom").Image).GetPixel(255, 155).ToArgb() : 0);
+            Assert.Equal(Blue, zoom.Argb("pictureBoxZoom", 255, 155));
 
             form.Choose("ToolStripMenuItemUndo");
             Assert.Equal(GhostWhite, form.Argb("pictureBoxRepeat", 185, 145));
