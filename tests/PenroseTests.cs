@@ -36,9 +36,14 @@ namespace kurikaeshikun3.Tests
             return n;
         }
 
+        /// <summary>
+        /// Counts within the sample's designed 500×400, which the pattern always covers; where the
+        /// form is scaled, the strip beyond keeps what was drawn there before.
+        /// </summary>
         int SampleCount(int argb)
         {
-            return Count(form.Get<PictureBox>("pictureBoxPenroseSample").Image, argb);
+            Bitmap sample = (Bitmap)form.Get<PictureBox>("pictureBoxPenroseSample").Image;
+            return Count(sample.Clone(new Rectangle(0, 0, 500, 400), sample.PixelFormat), argb);
         }
 
         [Fact]
