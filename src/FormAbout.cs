@@ -17,6 +17,8 @@ namespace kurikaeshikun3
 		{
 			if (disposing && components != null)
 				components.Dispose();
+			if (disposing && pictureBoxMascot.Image != null)
+				pictureBoxMascot.Image.Dispose();
 
 			base.Dispose(disposing);
 		}

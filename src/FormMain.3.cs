@@ -147,6 +147,7 @@ namespace kurikaeshikun3
                         // the contiguous region of that colour.
                         pixelColor = this.tmpBmpLarge.GetPixel(pointX - this.centerX - 5 + 350, pointY - this.centerY - 5 + 350);
                         this.inkbottle(x, y, 350, 350, pixelColor);
+                        g.Dispose();
                         g = Graphics.FromImage(copyBmp);
 
                         //コピー
@@ -159,6 +160,7 @@ namespace kurikaeshikun3
                         // cell edge stays seamless across the repeat.
                         g.DrawImage(tmpBmpLarge, 0, 0, rect, GraphicsUnit.Pixel);
 
+                        g.Dispose();
                         g = Graphics.FromImage(tmpBmpLarge);
 
                         for (int i = -1; i <= 1; i++)
@@ -206,6 +208,7 @@ namespace kurikaeshikun3
 
                         pixelColor = this.tmpBmpLarge.GetPixel(pointX - this.centerX - 5 + HEXAGON_CENTER_X, pointY - this.centerY - 5 + HEXAGON_CENTER_Y);
                         this.inkbottle(x, y, HEXAGON_CENTER_X, HEXAGON_CENTER_Y, pixelColor);
+                        g.Dispose();
                         g = Graphics.FromImage(copyBmp);
 
                         //切り貼り
@@ -228,6 +231,7 @@ namespace kurikaeshikun3
                         // also becomes transparent when the copy is pasted.
                         copyBmp.MakeTransparent(copyBmp.GetPixel(0, 0));
 
+                        g.Dispose();
                         g = Graphics.FromImage(tmpBmpLarge);
 
                         for (int i = -1; i <= 1; i++)
@@ -257,6 +261,7 @@ namespace kurikaeshikun3
                         copyBmp = new Bitmap(200, SQUARE_SIZE);
                         pixelColor = tmpBmpLarge.GetPixel(pointX - this.centerX - 5 + RECTANGLE_CENTER_X, pointY - this.centerY - 5 + 350);
                         this.inkbottle(x, y, RECTANGLE_CENTER_X, 350, pixelColor);
+                        g.Dispose();
                         g = Graphics.FromImage(copyBmp);
 
                         //コピー
@@ -266,6 +271,7 @@ namespace kurikaeshikun3
                         rect.Height = SQUARE_SIZE;
                         g.DrawImage(tmpBmpLarge, 0, 0, rect, GraphicsUnit.Pixel);
 
+                        g.Dispose();
                         g = Graphics.FromImage(tmpBmpLarge);
 
                         for (int i = -1; i <= 1; i++)
@@ -576,6 +582,7 @@ namespace kurikaeshikun3
             // The green frame is drawn before the lattice and overlays, so those are painted on
             // top of it.
             g.DrawRectangle(Pen, 2, 2, 635, 305);
+            Pen.Dispose();
             g.Dispose();
 
             // Order matters here: the lattice, then the zoom box, then the paste overlay. Each is
@@ -613,6 +620,7 @@ namespace kurikaeshikun3
             g.FillPolygon(sb, this.penroseTileAPoints);
             g.DrawPolygon(p, this.penroseTileAPoints);
 
+            g.Dispose();
             g = Graphics.FromImage(this.tileB);
             sb.Color = Color.White;
             g.FillRectangle(sb, 0, 0, tileB_width, tileB_height);
@@ -793,6 +801,8 @@ namespace kurikaeshikun3
                     }
                     // A drag that starts exactly on the dividing height, or outside both ranges,
                     // draws nothing.
+                    p.Dispose();
+                    brush.Dispose();
                     return;
                 }
 

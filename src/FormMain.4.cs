@@ -51,6 +51,7 @@ namespace kurikaeshikun3
             }
             else if ((this.tileBOffsetX < x && x < kurikaeshikun3.FormMain.tileB_width + this.tileBOffsetX) && (this.tileBOffsetY < y && y < tileBOffsetY + kurikaeshikun3.FormMain.tileB_height))
             {
+                g.Dispose();
                 g = Graphics.FromImage(this.tileB);
                 if (!zoom)
                 {
@@ -77,8 +78,6 @@ namespace kurikaeshikun3
                     this.tileB.SetPixel(x - this.tileBOffsetX + 1, y - this.tileBOffsetY + 1, penColor);
                 }
             }
-            // When tile B is chosen, the first Graphics on tile A is replaced before this line and
-            // is never disposed.
             g.Dispose();
         }
 
@@ -115,6 +114,7 @@ namespace kurikaeshikun3
                 if( 0 < oldMouseY && oldMouseY < tileBOffsetY - (tileBOffsetY - (tileA_height+tileAOffsetY))/2)
                 {
                     //一度元のpictureBoxの画像に戻してからえんぴつで書く
+                    g.Dispose();
                     g = Graphics.FromImage(tileA);
                     // Restoring from tileA1 each move erases the previous rubber-band line, so
                     // only the line from the start point to the current cursor stays visible.
@@ -128,6 +128,7 @@ namespace kurikaeshikun3
                 }
                 else if ( tileBOffsetY - (tileBOffsetY - (tileA_height + tileAOffsetY))/2 < oldMouseY && oldMouseY < pictureBoxPenrose.Height) 
                 {
+                    g.Dispose();
                     g = Graphics.FromImage(tileB);
                     g.DrawImage(tileB1, 0, 0);
                     g.DrawLine(p, oldMouseX - tileBOffsetX, oldMouseY - tileBOffsetY, e.X - tileBOffsetX, e.Y - tileBOffsetY);
@@ -152,6 +153,12 @@ namespace kurikaeshikun3
                 {
                     if (e.Button == MouseButtons.Left)
                     {
+                        // A stroke that comes from tile B starts again where it enters tile A.
+                        if (this.oldMouseOnTileB)
+                        {
+                            this.oldMouseX = e.X - tileAOffsetX;
+                            this.oldMouseY = e.Y - tileAOffsetY;
+                        }
                         //左クリック中のみキャンバスに描画
                         Graphics g = Graphics.FromImage(this.tileA);
                         SolidBrush b = new SolidBrush(buttonColor.BackColor);
@@ -201,10 +208,9 @@ namespace kurikaeshikun3
                                     // same colour read back from the bitmap.
                                     if (b.Color.ToArgb() == this.buttonColor.BackColor.ToArgb())
                                     {
-                                        // Each Graphics.FromImage here replaces g without
-                                        // disposing the previous one, so every matched pixel opens
-                                        // new Graphics objects. Only the last one is disposed
-                                        // after the loop.
+                                        // Each matched pixel opens a Graphics on tile A and
+                                        // then on tile B, disposing the one before it.
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileA);
                                         g.FillEllipse(b,
                                             this.penroseTileAPoints[3].X - x - 2,
@@ -215,6 +221,7 @@ namespace kurikaeshikun3
                                         // tileA_width to put the matching point at the same
                                         // proportional distance along tile B's edges. The point is
                                         // marked on both of tile B's joined edges.
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileB);
                                         g.FillEllipse(b,
                                             (int)(this.penroseTileBPoints[2].X + x / ((double)tileA_width) * tileB_width) - 2,
@@ -238,12 +245,14 @@ namespace kurikaeshikun3
                                     b.Color = tileA.GetPixel(x + 1, (int)(x * tileAD) - this.penroseTileAPoints[3].Y);
                                     if (b.Color.ToArgb() == this.buttonColor.BackColor.ToArgb())
                                     {
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileA);
                                         g.FillEllipse(b,
                                             this.penroseTileAPoints[0].X - (x - this.penroseTileAPoints[0].X) - 1,
                                             (int)((this.penroseTileAPoints[0].X - (x - this.penroseTileAPoints[0].X)) * tileAA) + this.penroseTileAPoints[1].Y - 1,
                                             3, 3);
 
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileB);
                                         g.FillEllipse(b,
                                             (int)(this.penroseTileBPoints[3].X - (x - this.penroseTileAPoints[0].X) / ((double)tileA_width) * tileB_width) - 1,
@@ -266,12 +275,14 @@ namespace kurikaeshikun3
                                     b.Color = tileA.GetPixel(x - 1, (int)(x * tileAB) + this.penroseTileAPoints[1].Y);
                                     if (b.Color.ToArgb() == this.buttonColor.BackColor.ToArgb())
                                     {
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileA);
                                         g.FillEllipse(b,
                                             this.penroseTileAPoints[3].X - x - 2,
                                             (int)((this.penroseTileAPoints[3].X - x) * tileAC) + this.penroseTileAPoints[1].Y * 3 - 2,
                                             3, 3);
 
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileB);
                                         g.FillEllipse(b,
                                             (int)(x * (double)tileB_width / tileA_width) - 1,
@@ -295,12 +306,14 @@ namespace kurikaeshikun3
                                     b.Color = tileA.GetPixel(x + 1, (int)(x * tileAC) + this.penroseTileAPoints[1].Y * 3);
                                     if (b.Color.ToArgb() == this.buttonColor.BackColor.ToArgb())
                                     {
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileA);
                                         g.FillEllipse(b,
                                             this.penroseTileAPoints[2].X - (x - this.penroseTileAPoints[2].X),
                                             (int)((this.penroseTileAPoints[2].X - (x - this.penroseTileAPoints[2].X)) * tileAB) + this.penroseTileAPoints[1].Y - 1,
                                             3, 3);
 
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileB);
                                         g.FillEllipse(b,
                                             (int)((this.penroseTileAPoints[2].X - (x - this.penroseTileAPoints[2].X)) * (double)tileB_width / tileA_width) - 1,
@@ -315,6 +328,7 @@ namespace kurikaeshikun3
                             }
                         }
                         //ペンローズタイルの外枠を再描画
+                        g.Dispose();
                         g = Graphics.FromImage(this.tileA);
                         // The outline and the white corner covers are drawn after the stroke and
                         // the markers. This puts the border back over any paint that crossed it
@@ -344,11 +358,18 @@ namespace kurikaeshikun3
                     // last stroke ended.
                     this.oldMouseX = e.X - tileAOffsetX;
                     this.oldMouseY = e.Y - tileAOffsetY;
+                    this.oldMouseOnTileB = false;
                 }
                 else if ((this.tileBOffsetX < e.X && e.X < kurikaeshikun3.FormMain.tileB_width + this.tileBOffsetX) && (this.tileBOffsetY < e.Y && e.Y < tileBOffsetY + kurikaeshikun3.FormMain.tileB_height))
                 {
                     if (e.Button == MouseButtons.Left)
                     {
+                        // Likewise a stroke that comes from tile A starts again in tile B.
+                        if (!this.oldMouseOnTileB)
+                        {
+                            this.oldMouseX = e.X - tileBOffsetX;
+                            this.oldMouseY = e.Y - tileBOffsetY;
+                        }
                         //左クリック中のみキャンバスに描画
                         Graphics g = Graphics.FromImage(this.tileB);
                         SolidBrush b = new SolidBrush(buttonColor.BackColor);
@@ -389,12 +410,14 @@ namespace kurikaeshikun3
                                     b.Color = tileB.GetPixel(x, (int)(x * tileBA) + this.penroseTileBPoints[1].Y);
                                     if (b.Color.ToArgb() == this.buttonColor.BackColor.ToArgb())
                                     {
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileB);
                                         g.FillEllipse(b,
                                             x,
                                             (int)(x * tileBB) + this.penroseTileBPoints[1].Y - 2,
                                             3, 5);
 
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileA);
                                         g.FillEllipse(b,
                                             (int)(this.penroseTileAPoints[3].X - x / ((double)tileB_width) * tileA_width) - 3,
@@ -416,12 +439,14 @@ namespace kurikaeshikun3
                                     b.Color = tileB.GetPixel(x + 1, (int)(x * tileBD) - this.penroseTileBPoints[3].Y);
                                     if (b.Color.ToArgb() == this.buttonColor.BackColor.ToArgb())
                                     {
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileB);
                                         g.FillEllipse(b,
                                             x - 3,
                                             (int)(x * tileBC) + this.penroseTileBPoints[1].Y * 3 - 1,
                                             3, 5);
 
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileA);
                                         g.FillEllipse(b,
                                             (int)((x - this.penroseTileBPoints[0].X) / ((double)tileB_width) * tileA_width) - 2,
@@ -442,12 +467,14 @@ namespace kurikaeshikun3
                                     b.Color = tileB.GetPixel(x - 1, (int)(x * tileBB) + this.penroseTileBPoints[1].Y);
                                     if (b.Color.ToArgb() == this.buttonColor.BackColor.ToArgb())
                                     {
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileB);
                                         g.FillEllipse(b,
                                             x - 2,
                                             (int)(x * tileBA) + this.penroseTileBPoints[1].Y,
                                             3, 5);
 
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileA);
                                         g.FillEllipse(b,
                                             (int)(this.penroseTileAPoints[3].X - x / ((double)tileB_width) * tileA_width) - 2,
@@ -468,12 +495,14 @@ namespace kurikaeshikun3
                                     b.Color = tileB.GetPixel(x + 1, (int)(x * tileBC) + this.penroseTileBPoints[1].Y * 3);
                                     if (b.Color.ToArgb() == this.buttonColor.BackColor.ToArgb())
                                     {
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileB);
                                         g.FillEllipse(b,
                                             x - 2,
                                             (int)(x * tileBD) - this.penroseTileBPoints[1].Y,
                                             3, 5);
 
+                                        g.Dispose();
                                         g = Graphics.FromImage(tileA);
                                         g.FillEllipse(b,
                                             (int)((x - penroseTileBPoints[0].X) / ((double)tileB_width) * tileA_width),
@@ -488,6 +517,7 @@ namespace kurikaeshikun3
                             }
                         }
                         //ペンローズタイルの外枠を再描画
+                        g.Dispose();
                         g = Graphics.FromImage(this.tileB);
                         p.Color = Color.Gray;
                         p.Width = 1;
@@ -513,6 +543,7 @@ namespace kurikaeshikun3
                     // method.
                     this.oldMouseX = e.X - this.tileBOffsetX;
                     this.oldMouseY = e.Y - this.tileBOffsetY;
+                    this.oldMouseOnTileB = true;
                     return;
                 }
             }
@@ -568,8 +599,8 @@ namespace kurikaeshikun3
                 g.DrawImage(tileB, penroseOffsetX2, penroseOffsetY2);
 
                 // From here g draws straight onto the displayed image, so the guide lines below
-                // are not stored in tmpPenrose. The first Graphics on tmpPenrose is replaced
-                // without being disposed.
+                // are not stored in tmpPenrose.
+                g.Dispose();
                 g = Graphics.FromImage(pictureBoxPenrose.Image);
                 g.DrawImage(this.tmpPenrose, 0, 0);
 

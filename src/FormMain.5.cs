@@ -326,6 +326,7 @@ namespace kurikaeshikun3
 				}
 			}
 
+			g.Dispose();
 			g = System.Drawing.Graphics.FromImage(pictureBoxPenroseSample.Image);
 			// Drawing at the negative offset puts the bitmap point (penroseScreenX,
 			// penroseScreenY) at the preview's top-left corner. The same area was filled gray
@@ -336,6 +337,8 @@ namespace kurikaeshikun3
 			// outside the image and is clipped. The right edge lies at Width−2 and the bottom edge
 			// at Height−2.
 			g.DrawRectangle(p, 1, 1, pictureBoxPenroseSample.Width - 3, pictureBoxPenroseSample.Height - 3);
+			p.Dispose();
+			b.Dispose();
 			g.Dispose();
 		}
 

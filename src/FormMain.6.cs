@@ -220,6 +220,8 @@ namespace kurikaeshikun3
             {
                 pd.Print();		//印刷
             }
+            printDialog.Dispose();
+            pd.Dispose();
         }
 
         /*--------------------------------------------------------*/
@@ -279,6 +281,7 @@ namespace kurikaeshikun3
                 tmpGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
                 tmpGraphics.DrawImage(tmpBmpLarge, tmpTopX, tmpTopY);
                 // The crop for tmpBmp2 is drawn without setting the interpolation mode.
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tmpBmp2);
                 tmpGraphics.DrawImage(tmpBmpLarge, tmpTopX - shift, tmpTopY - shift);
                 tmpGraphics.Dispose();
@@ -358,14 +361,19 @@ namespace kurikaeshikun3
             {
                 // The copies run oldest first, 4→5, then 3→4, and so on. Each slot is read before
                 // it is overwritten. Reversing the order would copy one image into every slot.
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tmpBmpRepeat5);
                 tmpGraphics.DrawImage(this.tmpBmpRepeat4, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tmpBmpRepeat4);
                 tmpGraphics.DrawImage(this.tmpBmpRepeat3, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tmpBmpRepeat3);
                 tmpGraphics.DrawImage(this.tmpBmpRepeat2, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tmpBmpRepeat2);
                 tmpGraphics.DrawImage(this.tmpBmpRepeat1, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tmpBmpRepeat1);
                 switch (comboBoxLattice.SelectedIndex)
                 {
@@ -389,24 +397,34 @@ namespace kurikaeshikun3
             {
                 // The Penrose tab keeps separate five-step histories for tile A and tile B. Both
                 // are pushed together, so they stay in step.
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileA5);
                 tmpGraphics.DrawImage(this.tileA4, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileA4);
                 tmpGraphics.DrawImage(this.tileA3, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileA3);
                 tmpGraphics.DrawImage(this.tileA2, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileA2);
                 tmpGraphics.DrawImage(this.tileA1, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileA1);
                 tmpGraphics.DrawImage(this.tileA, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileB5);
                 tmpGraphics.DrawImage(this.tileB4, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileB4);
                 tmpGraphics.DrawImage(this.tileB3, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileB3);
                 tmpGraphics.DrawImage(this.tileB2, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileB2);
                 tmpGraphics.DrawImage(this.tileB1, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileB1);
                 tmpGraphics.DrawImage(this.tileB, 0, 0);
             }
@@ -422,6 +440,7 @@ namespace kurikaeshikun3
             Graphics tmpGraphics = Graphics.FromImage(tmpBmpLarge);
             if (tabControl1.SelectedIndex == 0)
             {
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tmpBmpLarge);
                 switch (comboBoxLattice.SelectedIndex)
                 {
@@ -437,12 +456,16 @@ namespace kurikaeshikun3
                         tmpGraphics.DrawImage(this.tmpBmpRepeat1, (int)RECTANGLE_ZERO_X, (int)200);
                         break;
                 }
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tmpBmpRepeat1);
                 tmpGraphics.DrawImage(this.tmpBmpRepeat2, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tmpBmpRepeat2);
                 tmpGraphics.DrawImage(this.tmpBmpRepeat3, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tmpBmpRepeat3);
                 tmpGraphics.DrawImage(this.tmpBmpRepeat4, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tmpBmpRepeat4);
                 tmpGraphics.DrawImage(this.tmpBmpRepeat5, 0, 0);
 
@@ -455,24 +478,34 @@ namespace kurikaeshikun3
             {
                 // Tile A and tile B are restored together. pastePenrose then rebuilds the tiling
                 // from them.
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileA);
                 tmpGraphics.DrawImage(this.tileA1, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileA1);
                 tmpGraphics.DrawImage(this.tileA2, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileA2);
                 tmpGraphics.DrawImage(this.tileA3, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileA3);
                 tmpGraphics.DrawImage(this.tileA4, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileA4);
                 tmpGraphics.DrawImage(this.tileA5, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileB);
                 tmpGraphics.DrawImage(this.tileB1, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileB1);
                 tmpGraphics.DrawImage(this.tileB2, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileB2);
                 tmpGraphics.DrawImage(this.tileB3, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileB3);
                 tmpGraphics.DrawImage(this.tileB4, 0, 0);
+                tmpGraphics.Dispose();
                 tmpGraphics = Graphics.FromImage(tileB4);
                 tmpGraphics.DrawImage(this.tileB5, 0, 0);
                 pastePenrose();
@@ -557,6 +590,7 @@ namespace kurikaeshikun3
 
             fFont.Dispose();
             lFont.Dispose();
+            mFont.Dispose();
             brush.Dispose();
         }
 

@@ -191,6 +191,8 @@ namespace kurikaeshikun3
         int penroseScreenY;
         int oldMouseX;
         int oldMouseY;
+        // On the Penrose tab, true while oldMouseX/Y are in tile B's coordinates, false for tile A's.
+        bool oldMouseOnTileB;
         bool flgDrawLine;
         /// <summary>
         /// Zoom focus point, read while the zoom tool is active.

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Xunit;
 
@@ -58,6 +59,10 @@ namespace kurikaeshikun3.Tests
             Assert.Equal(Ui.Red, form.Argb("tileB", 21, 66));
             Assert.Equal(Ui.Red, form.Argb("pictureBoxPenrose", 75, 241));
             Assert.True(SampleCount(Ui.Red) > 0);
+
+            // A stroke from tile B up across the gap into tile A starts again where it enters A.
+            form.Drag("pictureBoxPenrose", new Point(60, 185), new Point(60, 150), new Point(60, 128));
+            Assert.Equal(0, Count(form.Get<Bitmap>("tileA").Clone(new Rectangle(0, 0, 30, 100), PixelFormat.Format32bppArgb), Ui.Red));
         }
 
         [Fact]
