@@ -102,7 +102,7 @@ namespace kurikaeshikun3
 			// The top-left pixel's colour is treated as background and made transparent, so that
 			// corner must be background.
 			bm.MakeTransparent(bm.GetPixel(0,0));
-			pictureBoxMascot.Image = (Image)bm;
+			pictureBoxMascot.Image = bm;
 		}
 
 		private void buttonClose_Click(object sender, System.EventArgs e)

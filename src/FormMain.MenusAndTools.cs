@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using kurikaeshikun3;
 
 namespace kurikaeshikun3
 {
@@ -64,8 +63,8 @@ namespace kurikaeshikun3
                         // A negative draw offset moves tmpBmpLarge up and left. The pixel at
                         // (200,200) of the large image lands at (0,0) of the crop. setUndo uses
                         // the same offsets, so both capture the same region.
-                        tmpTopX = (int)-200;
-                        tmpTopY = (int)-200;
+                        tmpTopX = -200;
+                        tmpTopY = -200;
 
                         break;
                     case 1://六角格子
@@ -73,15 +72,15 @@ namespace kurikaeshikun3
                         // large image.
                         tmpWidth = HEX_WIDTH * 3;
                         tmpHeight = PICTURE_BOX_REPEAT_HEIGHT;
-                        tmpTopX = (int)-207;
-                        tmpTopY = (int)-269;
+                        tmpTopX = -207;
+                        tmpTopY = -269;
                         break;
                     case 2://長方格子
                         // Rectangular lattice: six squares across, starting at x=400.
                         tmpWidth = SQUARE_SIZE * 6;
                         tmpHeight = PICTURE_BOX_REPEAT_HEIGHT;
-                        tmpTopX = (int)-400;
-                        tmpTopY = (int)-200;
+                        tmpTopX = -400;
+                        tmpTopY = -200;
                         break;
                 }
                 tmpBmp = new Bitmap(tmpWidth, tmpHeight);
@@ -255,8 +254,8 @@ namespace kurikaeshikun3
                     case 0://正方格子
                         tmpWidth = SQUARE_SIZE;
                         tmpHeight = SQUARE_SIZE;
-                        tmpTopX = (int)-200;
-                        tmpTopY = (int)-200;
+                        tmpTopX = -200;
+                        tmpTopY = -200;
                         break;
                     case 1://六角格子
                         tmpWidth = HEX_WIDTH;
@@ -264,14 +263,14 @@ namespace kurikaeshikun3
                         tmpHeight = 181;
                         // tmpWidth equals HEX_WIDTH here, so the bracket is 0 and the offset is
                         // -311.
-                        tmpTopX = (int)-311 - (tmpWidth - HEX_WIDTH);
-                        tmpTopY = (int)-329;
+                        tmpTopX = -311 - (tmpWidth - HEX_WIDTH);
+                        tmpTopY = -329;
                         break;
                     case 2://長方格子
                         tmpWidth = SQUARE_SIZE * 2;
                         tmpHeight = SQUARE_SIZE;
-                        tmpTopX = (int)-400;
-                        tmpTopY = (int)-200;
+                        tmpTopX = -400;
+                        tmpTopY = -200;
                         break;
                 }
 
@@ -303,14 +302,14 @@ namespace kurikaeshikun3
             saveFileDialog1.Dispose();
             // This check runs after Dispose, on the name left in the dialog. It is empty when the
             // dialog was cancelled.
-            if (saveFileDialog1.FileName.ToString() != "")
+            if (saveFileDialog1.FileName != "")
             {
                 // The writer below opens in append mode. The old preview file is deleted first so
                 // that each save yields a single page.
-                System.IO.File.Delete(Fdir.ToString() + @"\test_kurikaeshikun3_test.html");
+                System.IO.File.Delete(Fdir + @"\test_kurikaeshikun3_test.html");
 
                 //テキストファイル作成
-                using (System.IO.StreamWriter outputFile = new System.IO.StreamWriter(Fdir.ToString() + @"\test_kurikaeshikun3_test.html", true, System.Text.Encoding.GetEncoding("shift_jis")))
+                using (System.IO.StreamWriter outputFile = new System.IO.StreamWriter(Fdir + @"\test_kurikaeshikun3_test.html", true, System.Text.Encoding.GetEncoding("shift_jis")))
                 {
                     // The page is written in Shift_JIS to match its meta charset. The image names
                     // are written unescaped and relative, so the page only works from the same
@@ -381,13 +380,13 @@ namespace kurikaeshikun3
                         // These offsets must match the crop offsets in
                         // ToolStripMenuItemSaveAs_Click. undo() draws slot 1 back at the matching
                         // positive position.
-                        tmpGraphics.DrawImage(this.tmpBmpLarge, (int)-200, (int)-200);
+                        tmpGraphics.DrawImage(this.tmpBmpLarge, -200, -200);
                         break;
                     case 1:
-                        tmpGraphics.DrawImage(this.tmpBmpLarge, (int)-207, (int)-269);
+                        tmpGraphics.DrawImage(this.tmpBmpLarge, -207, -269);
                         break;
                     case 2:
-                        tmpGraphics.DrawImage(this.tmpBmpLarge, (int)-400, (int)-200);
+                        tmpGraphics.DrawImage(this.tmpBmpLarge, -400, -200);
                         break;
                     default:
                         break;
@@ -447,13 +446,13 @@ namespace kurikaeshikun3
                     case 0:
                         // The positive offset puts the saved crop back where setUndo took it from.
                         // For example, the square crop came from (200,200).
-                        tmpGraphics.DrawImage(this.tmpBmpRepeat1, (int)200, (int)200);
+                        tmpGraphics.DrawImage(this.tmpBmpRepeat1, 200, 200);
                         break;
                     case 1:
-                        tmpGraphics.DrawImage(this.tmpBmpRepeat1, (int)HEXAGON_ZERO_X, (int)HEXAGON_ZERO_Y);
+                        tmpGraphics.DrawImage(this.tmpBmpRepeat1, HEXAGON_ZERO_X, HEXAGON_ZERO_Y);
                         break;
                     case 2:
-                        tmpGraphics.DrawImage(this.tmpBmpRepeat1, (int)RECTANGLE_ZERO_X, (int)200);
+                        tmpGraphics.DrawImage(this.tmpBmpRepeat1, RECTANGLE_ZERO_X, 200);
                         break;
                 }
                 tmpGraphics.Dispose();
@@ -565,7 +564,7 @@ namespace kurikaeshikun3
                 // The height is scaled by the same factor as the width, so the image keeps its
                 // aspect ratio. For example, a 400×400 box on a 650-wide margin prints 650×650.
                 // Multiplying before dividing keeps the integer result exact.
-                ScaleHeight = pictureBoxRepeat.Height * (int)ScaleWidth / pictureBoxRepeat.Width;
+                ScaleHeight = pictureBoxRepeat.Height * ScaleWidth / pictureBoxRepeat.Width;
 
                 e.Graphics.DrawImage(pictureBoxRepeat.Image, e.MarginBounds.Left, e.MarginBounds.Top + 16, ScaleWidth, ScaleHeight);
                 e.Graphics.DrawString("【くりかえしくん３】", fFont, brush, new Point(e.MarginBounds.Right - 260, e.MarginBounds.Top + ScaleHeight + 20));
@@ -578,7 +577,7 @@ namespace kurikaeshikun3
                 // The Penrose screen prints at its on-screen size. The sample fills the width left
                 // to its right.
                 ScaleWidth = rectPen.Width - pictureBoxPenrose.Width;
-                ScaleHeight = pictureBoxPenroseSample.Height * (int)ScaleWidth / pictureBoxPenroseSample.Width;
+                ScaleHeight = pictureBoxPenroseSample.Height * ScaleWidth / pictureBoxPenroseSample.Width;
 
                 e.Graphics.DrawImage(pictureBoxPenrose.Image, e.MarginBounds.Left, e.MarginBounds.Top + 16, pictureBoxPenrose.Width, pictureBoxPenrose.Height);
                 e.Graphics.DrawImage(pictureBoxPenroseSample.Image, e.MarginBounds.Left + pictureBoxPenrose.Width, e.MarginBounds.Top + 16, ScaleWidth, ScaleHeight);

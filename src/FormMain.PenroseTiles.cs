@@ -22,7 +22,7 @@ namespace kurikaeshikun3
             Graphics g = Graphics.FromImage(this.tileA);
             // Bounds are strict on both sides, so a click exactly on a tile's offset or far edge
             // paints nothing.
-            if ((this.tileAOffsetX < x && x < kurikaeshikun3.FormMain.tileA_width + this.tileAOffsetX) && (this.tileAOffsetY < y && y < kurikaeshikun3.FormMain.tileA_height + this.tileAOffsetY))
+            if ((this.tileAOffsetX < x && x < tileA_width + this.tileAOffsetX) && (this.tileAOffsetY < y && y < tileA_height + this.tileAOffsetY))
             {
                 if (!zoom)
                 {
@@ -49,7 +49,7 @@ namespace kurikaeshikun3
                     this.tileA.SetPixel(x - this.tileAOffsetX + 1, y - this.tileAOffsetY + 1, penColor);
                 }
             }
-            else if ((this.tileBOffsetX < x && x < kurikaeshikun3.FormMain.tileB_width + this.tileBOffsetX) && (this.tileBOffsetY < y && y < tileBOffsetY + kurikaeshikun3.FormMain.tileB_height))
+            else if ((this.tileBOffsetX < x && x < tileB_width + this.tileBOffsetX) && (this.tileBOffsetY < y && y < tileBOffsetY + tileB_height))
             {
                 g.Dispose();
                 g = Graphics.FromImage(this.tileB);
@@ -149,7 +149,7 @@ namespace kurikaeshikun3
             {
                 int penSize = (int)this.numericUpDownPenSize.Value;
                 //フリーハンド描画処理
-                if ((this.tileAOffsetX < e.X && e.X < kurikaeshikun3.FormMain.tileA_width + this.tileAOffsetX) && (this.tileAOffsetY < e.Y && e.Y < kurikaeshikun3.FormMain.tileA_height + this.tileAOffsetY))
+                if ((this.tileAOffsetX < e.X && e.X < tileA_width + this.tileAOffsetX) && (this.tileAOffsetY < e.Y && e.Y < tileA_height + this.tileAOffsetY))
                 {
                     if (e.Button == MouseButtons.Left)
                     {
@@ -360,7 +360,7 @@ namespace kurikaeshikun3
                     this.oldMouseY = e.Y - tileAOffsetY;
                     this.oldMouseOnTileB = false;
                 }
-                else if ((this.tileBOffsetX < e.X && e.X < kurikaeshikun3.FormMain.tileB_width + this.tileBOffsetX) && (this.tileBOffsetY < e.Y && e.Y < tileBOffsetY + kurikaeshikun3.FormMain.tileB_height))
+                else if ((this.tileBOffsetX < e.X && e.X < tileB_width + this.tileBOffsetX) && (this.tileBOffsetY < e.Y && e.Y < tileBOffsetY + tileB_height))
                 {
                     if (e.Button == MouseButtons.Left)
                     {
