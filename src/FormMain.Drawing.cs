@@ -39,8 +39,8 @@ namespace kurikaeshikun3
                         // dia / 2 uses integer division, so an odd diameter sets the ellipse's
                         // top-left corner half a pixel off centre. For example, with dia 5 the
                         // offset is 2.
-                        left = pointX + 350 - dia / 2;
-                        top = pointY + 350 - dia / 2;
+                        left = pointX + SQUARE_CENTER_X - dia / 2;
+                        top = pointY + SQUARE_CENTER_Y - dia / 2;
 
                         // A 7 by 7 block of copies, three cells each way, fills the whole working
                         // bitmap around the clicked cell. Copies that fall outside the bitmap are
@@ -105,7 +105,7 @@ namespace kurikaeshikun3
                     case 2:
 
                         left = pointX + RECTANGLE_CENTER_X - dia / 2;
-                        top = pointY + 350 - dia / 2;
+                        top = pointY + RECTANGLE_CENTER_Y - dia / 2;
 
                         for (int i = -3; i <= 3; i++)
                         {
@@ -145,14 +145,14 @@ namespace kurikaeshikun3
                         copyBmp = new Bitmap(SQUARE_SIZE, SQUARE_SIZE);
                         // The colour is sampled before the fill so that inkbottle replaces only
                         // the contiguous region of that colour.
-                        pixelColor = this.tmpBmpLarge.GetPixel(pointX - this.centerX - 5 + 350, pointY - this.centerY - 5 + 350);
-                        this.inkbottle(x, y, 350, 350, pixelColor);
+                        pixelColor = this.tmpBmpLarge.GetPixel(pointX - this.centerX - 5 + SQUARE_CENTER_X, pointY - this.centerY - 5 + SQUARE_CENTER_Y);
+                        this.inkbottle(x, y, SQUARE_CENTER_X, SQUARE_CENTER_Y, pixelColor);
                         g.Dispose();
                         g = Graphics.FromImage(copyBmp);
 
                         //コピー
-                        rect.X = PICTURE_BOX_REPEAT_HEIGHT;
-                        rect.Y = PICTURE_BOX_REPEAT_HEIGHT;
+                        rect.X = 300;
+                        rect.Y = 300;
                         rect.Width = SQUARE_SIZE;
                         rect.Height = SQUARE_SIZE;
                         // After the fill, only the central cell is copied back out. It is then
@@ -168,7 +168,7 @@ namespace kurikaeshikun3
                             for (int j = -1; j <= 1; j++)
                             {
                                 //上下左右に貼り付け
-                                g.DrawImage(copyBmp, PICTURE_BOX_REPEAT_HEIGHT + SQUARE_SIZE * i, PICTURE_BOX_REPEAT_HEIGHT + SQUARE_SIZE * j);
+                                g.DrawImage(copyBmp, 300 + SQUARE_SIZE * i, 300 + SQUARE_SIZE * j);
                             }
                         }
 
@@ -259,14 +259,14 @@ namespace kurikaeshikun3
                         // The two-cell copy is 200 wide, so both cells of the pair repeat
                         // together.
                         copyBmp = new Bitmap(200, SQUARE_SIZE);
-                        pixelColor = tmpBmpLarge.GetPixel(pointX - this.centerX - 5 + RECTANGLE_CENTER_X, pointY - this.centerY - 5 + 350);
-                        this.inkbottle(x, y, RECTANGLE_CENTER_X, 350, pixelColor);
+                        pixelColor = tmpBmpLarge.GetPixel(pointX - this.centerX - 5 + RECTANGLE_CENTER_X, pointY - this.centerY - 5 + RECTANGLE_CENTER_Y);
+                        this.inkbottle(x, y, RECTANGLE_CENTER_X, RECTANGLE_CENTER_Y, pixelColor);
                         g.Dispose();
                         g = Graphics.FromImage(copyBmp);
 
                         //コピー
                         rect.X = 600;
-                        rect.Y = PICTURE_BOX_REPEAT_HEIGHT;
+                        rect.Y = 300;
                         rect.Width = 200;
                         rect.Height = SQUARE_SIZE;
                         g.DrawImage(tmpBmpLarge, 0, 0, rect, GraphicsUnit.Pixel);
@@ -279,7 +279,7 @@ namespace kurikaeshikun3
                             for (int j = -1; j <= 1; j++)
                             {
                                 //上下左右に貼り付け
-                                g.DrawImage(copyBmp, 600 + 200 * i, PICTURE_BOX_REPEAT_HEIGHT + SQUARE_SIZE * j);
+                                g.DrawImage(copyBmp, 600 + 200 * i, 300 + SQUARE_SIZE * j);
                             }
                         }
 
@@ -306,8 +306,8 @@ namespace kurikaeshikun3
                     pointY = pointY < -50 ? pointY + SQUARE_SIZE : pointY;
 
                     //点を打つ座標変換
-                    left = pointX + 350 + 1;
-                    top = pointY + 350 + 1;
+                    left = pointX + SQUARE_CENTER_X + 1;
+                    top = pointY + SQUARE_CENTER_Y + 1;
 
                     //点を打つ
                     for (int i = -1; i <= 1; i++)
@@ -412,7 +412,7 @@ namespace kurikaeshikun3
 
                     //点を打つ座標変換
                     left = pointX + RECTANGLE_CENTER_X + 1;
-                    top = pointY + 350 + 1;
+                    top = pointY + RECTANGLE_CENTER_Y + 1;
 
                     //点を打つ
                     for (int i = -1; i <= 1; i++)
@@ -531,7 +531,7 @@ namespace kurikaeshikun3
                 case 0:
                     //正方格子
 
-                    g.FillRectangle(brush, 305, 5, 630 - 300, PICTURE_BOX_REPEAT_HEIGHT);
+                    g.FillRectangle(brush, 305, 5, PICTURE_BOX_REPEAT_WIDTH - 300, PICTURE_BOX_REPEAT_HEIGHT);
                     break;
                 case 1:
                     //六角格子
@@ -544,7 +544,7 @@ namespace kurikaeshikun3
                 case 2:
                     //2枚繰り返し
 
-                    g.FillRectangle(brush, 605, 5, 630 - 600, PICTURE_BOX_REPEAT_HEIGHT);
+                    g.FillRectangle(brush, 605, 5, PICTURE_BOX_REPEAT_WIDTH - 600, PICTURE_BOX_REPEAT_HEIGHT);
                     break;
             }
 

@@ -63,8 +63,8 @@ namespace kurikaeshikun3
                         // A negative draw offset moves tmpBmpLarge up and left. The pixel at
                         // (200,200) of the large image lands at (0,0) of the crop. setUndo uses
                         // the same offsets, so both capture the same region.
-                        tmpTopX = -200;
-                        tmpTopY = -200;
+                        tmpTopX = -SQUARE_ZERO_X;
+                        tmpTopY = -SQUARE_ZERO_Y;
 
                         break;
                     case 1://六角格子
@@ -72,15 +72,15 @@ namespace kurikaeshikun3
                         // large image.
                         tmpWidth = HEX_WIDTH * 3;
                         tmpHeight = PICTURE_BOX_REPEAT_HEIGHT;
-                        tmpTopX = -207;
-                        tmpTopY = -269;
+                        tmpTopX = -HEXAGON_ZERO_X;
+                        tmpTopY = -HEXAGON_ZERO_Y;
                         break;
                     case 2://長方格子
                         // Rectangular lattice: six squares across, starting at x=400.
                         tmpWidth = SQUARE_SIZE * 6;
                         tmpHeight = PICTURE_BOX_REPEAT_HEIGHT;
-                        tmpTopX = -400;
-                        tmpTopY = -200;
+                        tmpTopX = -RECTANGLE_ZERO_X;
+                        tmpTopY = -RECTANGLE_ZERO_Y;
                         break;
                 }
                 tmpBmp = new Bitmap(tmpWidth, tmpHeight);
@@ -126,13 +126,13 @@ namespace kurikaeshikun3
                     switch (comboBoxLattice.SelectedIndex)
                     {
                         case 0:
-                            tmpGraphics.DrawImage(tmpBmp, 200, 200, tmpBmp.Width, tmpBmp.Height);
+                            tmpGraphics.DrawImage(tmpBmp, SQUARE_ZERO_X, SQUARE_ZERO_Y, tmpBmp.Width, tmpBmp.Height);
                             break;
                         case 1:
                             tmpGraphics.DrawImage(tmpBmp, HEXAGON_ZERO_X, HEXAGON_ZERO_Y, tmpBmp.Width, tmpBmp.Height);
                             break;
                         case 2:
-                            tmpGraphics.DrawImage(tmpBmp, RECTANGLE_ZERO_X, 200, tmpBmp.Width, tmpBmp.Height);
+                            tmpGraphics.DrawImage(tmpBmp, RECTANGLE_ZERO_X, RECTANGLE_ZERO_Y, tmpBmp.Width, tmpBmp.Height);
                             break;
                     }
                     drawRepeat();
@@ -254,8 +254,8 @@ namespace kurikaeshikun3
                     case 0://正方格子
                         tmpWidth = SQUARE_SIZE;
                         tmpHeight = SQUARE_SIZE;
-                        tmpTopX = -200;
-                        tmpTopY = -200;
+                        tmpTopX = -SQUARE_ZERO_X;
+                        tmpTopY = -SQUARE_ZERO_Y;
                         break;
                     case 1://六角格子
                         tmpWidth = HEX_WIDTH;
@@ -269,8 +269,8 @@ namespace kurikaeshikun3
                     case 2://長方格子
                         tmpWidth = SQUARE_SIZE * 2;
                         tmpHeight = SQUARE_SIZE;
-                        tmpTopX = -400;
-                        tmpTopY = -200;
+                        tmpTopX = -RECTANGLE_ZERO_X;
+                        tmpTopY = -RECTANGLE_ZERO_Y;
                         break;
                 }
 
@@ -380,13 +380,13 @@ namespace kurikaeshikun3
                         // These offsets must match the crop offsets in
                         // ToolStripMenuItemSaveAs_Click. undo() draws slot 1 back at the matching
                         // positive position.
-                        tmpGraphics.DrawImage(this.tmpBmpLarge, -200, -200);
+                        tmpGraphics.DrawImage(this.tmpBmpLarge, -SQUARE_ZERO_X, -SQUARE_ZERO_Y);
                         break;
                     case 1:
-                        tmpGraphics.DrawImage(this.tmpBmpLarge, -207, -269);
+                        tmpGraphics.DrawImage(this.tmpBmpLarge, -HEXAGON_ZERO_X, -HEXAGON_ZERO_Y);
                         break;
                     case 2:
-                        tmpGraphics.DrawImage(this.tmpBmpLarge, -400, -200);
+                        tmpGraphics.DrawImage(this.tmpBmpLarge, -RECTANGLE_ZERO_X, -RECTANGLE_ZERO_Y);
                         break;
                     default:
                         break;
@@ -446,13 +446,13 @@ namespace kurikaeshikun3
                     case 0:
                         // The positive offset puts the saved crop back where setUndo took it from.
                         // For example, the square crop came from (200,200).
-                        tmpGraphics.DrawImage(this.tmpBmpRepeat1, 200, 200);
+                        tmpGraphics.DrawImage(this.tmpBmpRepeat1, SQUARE_ZERO_X, SQUARE_ZERO_Y);
                         break;
                     case 1:
                         tmpGraphics.DrawImage(this.tmpBmpRepeat1, HEXAGON_ZERO_X, HEXAGON_ZERO_Y);
                         break;
                     case 2:
-                        tmpGraphics.DrawImage(this.tmpBmpRepeat1, RECTANGLE_ZERO_X, 200);
+                        tmpGraphics.DrawImage(this.tmpBmpRepeat1, RECTANGLE_ZERO_X, RECTANGLE_ZERO_Y);
                         break;
                 }
                 tmpGraphics.Dispose();

@@ -8,12 +8,12 @@ namespace kurikaeshikun3
     public partial class FormMain : Form
     {
         Bitmap tmpBmpLarge = new Bitmap(1456, 840);
-        Bitmap tmpBmpRepeat = new Bitmap(630, 300);
-        Bitmap tmpBmpRepeat1 = new Bitmap(630, 300);
-        Bitmap tmpBmpRepeat2 = new Bitmap(630, 300);
-        Bitmap tmpBmpRepeat3 = new Bitmap(630, 300);
-        Bitmap tmpBmpRepeat4 = new Bitmap(630, 300);
-        Bitmap tmpBmpRepeat5 = new Bitmap(630, 300);
+        Bitmap tmpBmpRepeat = new Bitmap(PICTURE_BOX_REPEAT_WIDTH, PICTURE_BOX_REPEAT_HEIGHT);
+        Bitmap tmpBmpRepeat1 = new Bitmap(PICTURE_BOX_REPEAT_WIDTH, PICTURE_BOX_REPEAT_HEIGHT);
+        Bitmap tmpBmpRepeat2 = new Bitmap(PICTURE_BOX_REPEAT_WIDTH, PICTURE_BOX_REPEAT_HEIGHT);
+        Bitmap tmpBmpRepeat3 = new Bitmap(PICTURE_BOX_REPEAT_WIDTH, PICTURE_BOX_REPEAT_HEIGHT);
+        Bitmap tmpBmpRepeat4 = new Bitmap(PICTURE_BOX_REPEAT_WIDTH, PICTURE_BOX_REPEAT_HEIGHT);
+        Bitmap tmpBmpRepeat5 = new Bitmap(PICTURE_BOX_REPEAT_WIDTH, PICTURE_BOX_REPEAT_HEIGHT);
 
         /// <summary>
         /// Outline polygons of the hexagonal cell region, in repeat-bitmap coordinates that include
@@ -93,18 +93,18 @@ namespace kurikaeshikun3
           new Point(300 , 250),
           new Point(500 , 250)};
 
-        Bitmap tmpPenrose = new Bitmap(150, 370);
+        Bitmap tmpPenrose = new Bitmap(PICTURE_BOX_PENROSE_WIDTH, PICTURE_BOX_PENROSE_HEIGHT);
         int tileAOffsetX = 34;
         int tileAOffsetY = 20;
         int tileBOffsetX = 54;
         int tileBOffsetY = 175;
-        Bitmap tileA = new Bitmap(83, 113);
-        Bitmap tileA1 = new Bitmap(83, 113);
-        Bitmap tileA2 = new Bitmap(83, 113);
-        Bitmap tileA3 = new Bitmap(83, 113);
-        Bitmap tileA4 = new Bitmap(83, 113);
-        Bitmap tileA5 = new Bitmap(83, 113);
-        Bitmap tmpALine = new Bitmap(83, 113);
+        Bitmap tileA = new Bitmap(tileA_width, tileA_height);
+        Bitmap tileA1 = new Bitmap(tileA_width, tileA_height);
+        Bitmap tileA2 = new Bitmap(tileA_width, tileA_height);
+        Bitmap tileA3 = new Bitmap(tileA_width, tileA_height);
+        Bitmap tileA4 = new Bitmap(tileA_width, tileA_height);
+        Bitmap tileA5 = new Bitmap(tileA_width, tileA_height);
+        Bitmap tmpALine = new Bitmap(tileA_width, tileA_height);
         Point[] penroseTileAPoints = {
           new Point(41 , 0),
           new Point(0 , 56),
@@ -119,13 +119,13 @@ namespace kurikaeshikun3
           new Point(-5 , 56),
           new Point(41, 119),
           new Point(87 , 56)};
-        Bitmap tileB = new Bitmap(43, 133);
-        Bitmap tileB1 = new Bitmap(43, 133);
-        Bitmap tileB2 = new Bitmap(43, 133);
-        Bitmap tileB3 = new Bitmap(43, 133);
-        Bitmap tileB4 = new Bitmap(43, 133);
-        Bitmap tileB5 = new Bitmap(43, 133);
-        Bitmap tmpBLine = new Bitmap(43, 133);
+        Bitmap tileB = new Bitmap(tileB_width, tileB_height);
+        Bitmap tileB1 = new Bitmap(tileB_width, tileB_height);
+        Bitmap tileB2 = new Bitmap(tileB_width, tileB_height);
+        Bitmap tileB3 = new Bitmap(tileB_width, tileB_height);
+        Bitmap tileB4 = new Bitmap(tileB_width, tileB_height);
+        Bitmap tileB5 = new Bitmap(tileB_width, tileB_height);
+        Bitmap tmpBLine = new Bitmap(tileB_width, tileB_height);
         Point[] penroseTileBPoints = {
           new Point(21 , 0),
           new Point(0 , 66),
@@ -418,13 +418,13 @@ namespace kurikaeshikun3
                     switch (comboBoxLattice.SelectedIndex)
                     {
                         case 0: //正方形
-                            gr.DrawImage(tmpBmpRepeat1, 200, 200);
+                            gr.DrawImage(tmpBmpRepeat1, SQUARE_ZERO_X, SQUARE_ZERO_Y);
                             break;
                         case 1: //六角格子
                             gr.DrawImage(tmpBmpRepeat1, HEXAGON_ZERO_X, HEXAGON_ZERO_Y);
                             break;
                         case 2: //長方形
-                            gr.DrawImage(tmpBmpRepeat1, RECTANGLE_ZERO_X, 200);
+                            gr.DrawImage(tmpBmpRepeat1, RECTANGLE_ZERO_X, RECTANGLE_ZERO_Y);
                             break;
 
                     }
