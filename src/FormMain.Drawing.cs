@@ -34,7 +34,7 @@ namespace kurikaeshikun3
                 // still disposed.
                 switch (this.comboBoxLattice.SelectedIndex)
                 {
-                    case 0:
+                    case SQURARE:
 
                         // dia / 2 uses integer division, so an odd diameter sets the ellipse's
                         // top-left corner half a pixel off centre. For example, with dia 5 the
@@ -54,7 +54,7 @@ namespace kurikaeshikun3
                         }
 
                         break;
-                    case 1:
+                    case HEXAGON:
 
                         left = pointX + HEXAGON_CENTER_X - dia / 2;
                         top = pointY + HEXAGON_CENTER_Y - dia / 2;
@@ -102,7 +102,7 @@ namespace kurikaeshikun3
                         g.FillEllipse(brush, left + 156, top + 270, dia, dia);
 
                         break;
-                    case 2:
+                    case RECTANGLE:
 
                         left = pointX + RECTANGLE_CENTER_X - dia / 2;
                         top = pointY + RECTANGLE_CENTER_Y - dia / 2;
@@ -140,7 +140,7 @@ namespace kurikaeshikun3
                 
                 switch (this.comboBoxLattice.SelectedIndex)
                 {
-                    case 0:
+                    case SQURARE:
 
                         copyBmp = new Bitmap(SQUARE_SIZE, SQUARE_SIZE);
                         // The colour is sampled before the fill so that inkbottle replaces only
@@ -175,7 +175,7 @@ namespace kurikaeshikun3
                         copyBmp.Dispose();
 
                         break;
-                    case 1:
+                    case HEXAGON:
                         copyBmp = new Bitmap(HEX_WIDTH, HEX_HEIGHT);
 
                         // The four corner triangles are painted white so that the rectangular copy
@@ -254,7 +254,7 @@ namespace kurikaeshikun3
                         brush.Dispose();
 
                         break;
-                    case 2:
+                    case RECTANGLE:
 
                         // The two-cell copy is 200 wide, so both cells of the pair repeat
                         // together.
@@ -296,7 +296,7 @@ namespace kurikaeshikun3
             // This is the zoom-mode branch. It writes single pixels rather than ellipses.
             switch (this.comboBoxLattice.SelectedIndex)
             {
-                case 0:
+                case SQURARE:
                     //正方格子
 
                     //pointXとpointYが取り得る値を制限
@@ -319,7 +319,7 @@ namespace kurikaeshikun3
                     }
 
                     break;
-                case 1:
+                case HEXAGON:
                     //六角格子
 
                     //点を打つ座標変換
@@ -401,7 +401,7 @@ namespace kurikaeshikun3
                     this.tmpBmpLarge.SetPixel(left + 52, top + 90, this.buttonColor.BackColor);
 
                     break;
-                case 2:
+                case RECTANGLE:
                     //2枚繰り返し格子
 
                     //pointXとpointYが取り得る値を制限
@@ -449,7 +449,7 @@ namespace kurikaeshikun3
             {
                 switch (this.comboBoxLattice.SelectedIndex)
                 {
-                    case 0:
+                    case SQURARE:
                         //正方格子
 
                         //横線
@@ -465,7 +465,7 @@ namespace kurikaeshikun3
                         g.DrawLine(pen, 305 + diffLatticeX, 5 + diffLatticeY, 305 + diffLatticeX, 305 + diffLatticeY);
 
                         break;
-                    case 1:
+                    case HEXAGON:
                         //六角格子
                         //横線
                         g.DrawLine(pen, 57 + diffLatticeX, 35 + diffLatticeY, 109 + diffLatticeX, 5 + diffLatticeY);
@@ -506,7 +506,7 @@ namespace kurikaeshikun3
                         g.DrawLine(pen, 213 + diffLatticeX, 305 + diffLatticeY, 265 + diffLatticeX, 275 + diffLatticeY);
 
                         break;
-                    case 2:
+                    case RECTANGLE:
                         //２枚繰り返し
 
                         //横線
@@ -528,12 +528,12 @@ namespace kurikaeshikun3
             //左右をぬりつぶす処理
             switch (this.comboBoxLattice.SelectedIndex)
             {
-                case 0:
+                case SQURARE:
                     //正方格子
 
                     g.FillRectangle(brush, 305, 5, PICTURE_BOX_REPEAT_WIDTH - 300, PICTURE_BOX_REPEAT_HEIGHT);
                     break;
-                case 1:
+                case HEXAGON:
                     //六角格子
                     g.FillPolygon(brush, hexLeftUp);
                     g.FillPolygon(brush, hexLeftDown);
@@ -541,7 +541,7 @@ namespace kurikaeshikun3
                     g.FillPolygon(brush, hexDown);
                     g.FillPolygon(brush, hexRight);
                     break;
-                case 2:
+                case RECTANGLE:
                     //2枚繰り返し
 
                     g.FillRectangle(brush, 605, 5, PICTURE_BOX_REPEAT_WIDTH - 600, PICTURE_BOX_REPEAT_HEIGHT);
@@ -563,15 +563,15 @@ namespace kurikaeshikun3
             //描画用中間地点に描いておいた画像を中央に持ってくる
             switch (this.comboBoxLattice.SelectedIndex)
             {
-                case 0:
+                case SQURARE:
                     //正方格子
                     g.DrawImage(this.tmpBmpLarge, -195, -195);
                     break;
-                case 1:
+                case HEXAGON:
                     //六角格子
                     g.DrawImage(this.tmpBmpLarge, -202, -264);
                     break;
-                case 2:
+                case RECTANGLE:
                     //2枚繰り返し
                     g.DrawImage(this.tmpBmpLarge, -395, -195);
                     break;

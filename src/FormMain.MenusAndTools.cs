@@ -56,7 +56,7 @@ namespace kurikaeshikun3
             {
                 switch (comboBoxLattice.SelectedIndex)
                 {
-                    case 0://正方格子
+                    case SQURARE://正方格子
                         // Square lattice: a square crop whose side is the repeat box height.
                         tmpWidth = PICTURE_BOX_REPEAT_HEIGHT;
                         tmpHeight = PICTURE_BOX_REPEAT_HEIGHT;
@@ -67,7 +67,7 @@ namespace kurikaeshikun3
                         tmpTopY = -SQUARE_ZERO_Y;
 
                         break;
-                    case 1://六角格子
+                    case HEXAGON://六角格子
                         // Hexagonal lattice: three hex widths across, taken from (207,269) of the
                         // large image.
                         tmpWidth = HEX_WIDTH * 3;
@@ -75,7 +75,7 @@ namespace kurikaeshikun3
                         tmpTopX = -HEXAGON_ZERO_X;
                         tmpTopY = -HEXAGON_ZERO_Y;
                         break;
-                    case 2://長方格子
+                    case RECTANGLE://長方格子
                         // Rectangular lattice: six squares across, starting at x=400.
                         tmpWidth = SQUARE_SIZE * 6;
                         tmpHeight = PICTURE_BOX_REPEAT_HEIGHT;
@@ -125,13 +125,13 @@ namespace kurikaeshikun3
                     tmpGraphics = Graphics.FromImage(tmpBmpLarge);
                     switch (comboBoxLattice.SelectedIndex)
                     {
-                        case 0:
+                        case SQURARE:
                             tmpGraphics.DrawImage(tmpBmp, SQUARE_ZERO_X, SQUARE_ZERO_Y, tmpBmp.Width, tmpBmp.Height);
                             break;
-                        case 1:
+                        case HEXAGON:
                             tmpGraphics.DrawImage(tmpBmp, HEXAGON_ZERO_X, HEXAGON_ZERO_Y, tmpBmp.Width, tmpBmp.Height);
                             break;
-                        case 2:
+                        case RECTANGLE:
                             tmpGraphics.DrawImage(tmpBmp, RECTANGLE_ZERO_X, RECTANGLE_ZERO_Y, tmpBmp.Width, tmpBmp.Height);
                             break;
                     }
@@ -251,13 +251,13 @@ namespace kurikaeshikun3
             {
                 switch (comboBoxLattice.SelectedIndex)
                 {
-                    case 0://正方格子
+                    case SQURARE://正方格子
                         tmpWidth = SQUARE_SIZE;
                         tmpHeight = SQUARE_SIZE;
                         tmpTopX = -SQUARE_ZERO_X;
                         tmpTopY = -SQUARE_ZERO_Y;
                         break;
-                    case 1://六角格子
+                    case HEXAGON://六角格子
                         tmpWidth = HEX_WIDTH;
                         // The hexagonal unit is HEX_WIDTH wide and 181 pixels high.
                         tmpHeight = 181;
@@ -266,7 +266,7 @@ namespace kurikaeshikun3
                         tmpTopX = -311 - (tmpWidth - HEX_WIDTH);
                         tmpTopY = -329;
                         break;
-                    case 2://長方格子
+                    case RECTANGLE://長方格子
                         tmpWidth = SQUARE_SIZE * 2;
                         tmpHeight = SQUARE_SIZE;
                         tmpTopX = -RECTANGLE_ZERO_X;
@@ -376,16 +376,16 @@ namespace kurikaeshikun3
                 tmpGraphics = Graphics.FromImage(tmpBmpRepeat1);
                 switch (comboBoxLattice.SelectedIndex)
                 {
-                    case 0:
+                    case SQURARE:
                         // These offsets must match the crop offsets in
                         // ToolStripMenuItemSaveAs_Click. undo() draws slot 1 back at the matching
                         // positive position.
                         tmpGraphics.DrawImage(this.tmpBmpLarge, -SQUARE_ZERO_X, -SQUARE_ZERO_Y);
                         break;
-                    case 1:
+                    case HEXAGON:
                         tmpGraphics.DrawImage(this.tmpBmpLarge, -HEXAGON_ZERO_X, -HEXAGON_ZERO_Y);
                         break;
-                    case 2:
+                    case RECTANGLE:
                         tmpGraphics.DrawImage(this.tmpBmpLarge, -RECTANGLE_ZERO_X, -RECTANGLE_ZERO_Y);
                         break;
                     default:
@@ -443,15 +443,15 @@ namespace kurikaeshikun3
                 tmpGraphics = Graphics.FromImage(tmpBmpLarge);
                 switch (comboBoxLattice.SelectedIndex)
                 {
-                    case 0:
+                    case SQURARE:
                         // The positive offset puts the saved crop back where setUndo took it from.
                         // For example, the square crop came from (200,200).
                         tmpGraphics.DrawImage(this.tmpBmpRepeat1, SQUARE_ZERO_X, SQUARE_ZERO_Y);
                         break;
-                    case 1:
+                    case HEXAGON:
                         tmpGraphics.DrawImage(this.tmpBmpRepeat1, HEXAGON_ZERO_X, HEXAGON_ZERO_Y);
                         break;
-                    case 2:
+                    case RECTANGLE:
                         tmpGraphics.DrawImage(this.tmpBmpRepeat1, RECTANGLE_ZERO_X, RECTANGLE_ZERO_Y);
                         break;
                 }
@@ -866,11 +866,11 @@ namespace kurikaeshikun3
             int cellHeight = SQUARE_SIZE;
             switch (comboBoxLattice.SelectedIndex)
             {
-                case 1: //六角格子
+                case HEXAGON: //六角格子
                     cellWidth = HEX_WIDTH;
                     cellHeight = HEX_HEIGHT;
                     break;
-                case 2: //長方形
+                case RECTANGLE: //長方形
                     cellWidth = SQUARE_SIZE * 2;
                     break;
             }
@@ -964,14 +964,14 @@ namespace kurikaeshikun3
 
             switch (comboBoxLattice.SelectedIndex)
             {
-                case 1: //六角格子
+                case HEXAGON: //六角格子
                     stepX = HEX_WIDTH;
                     shiftX = HEX_WIDTH / 2;
                     stepY = 90;
                     tmpCenterX = HEXAGON_CENTER_X;
                     tmpCenterY = HEXAGON_CENTER_Y;
                     break;
-                case 2: //長方形
+                case RECTANGLE: //長方形
                     stepX = SQUARE_SIZE * 2;
                     tmpCenterX = RECTANGLE_CENTER_X;
                     tmpCenterY = RECTANGLE_CENTER_Y;

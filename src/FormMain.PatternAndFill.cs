@@ -378,7 +378,7 @@ namespace kurikaeshikun3
 					// overwritten with absolute bounds. scanLimitDown must be computed before
 					// scanLimitUp, and scanLimitRight before scanLimitLeft, or the half-extent is
 					// lost. If the selected index is not 0, 1 or 2, all four limits stay 0.
-					case 0:
+					case SQURARE:
 						// 格子 正方形
 						scanLimitLeft = SQUARE_SIZE / 2;
 						scanLimitUp = SQUARE_SIZE / 2;
@@ -391,10 +391,10 @@ namespace kurikaeshikun3
 						scanLimitLeft = -scanLimitLeft + tmpCenterX - 1;
 
 						break;
-					case 1:
+					case HEXAGON:
 						// 格子 長方形
 						scanLimitLeft = 53;
-						// The rectangle cell uses fixed half-sizes of 53 by 61 with its own −1 and
+						// The hexagon cell uses fixed half-sizes of 53 by 61 with its own −1 and
 						// −2 adjustments. For example, with centre (200,150) the bounds are Down
 						// 87, Up 211, Right 252 and Left 145.
 						scanLimitUp = 61;
@@ -403,7 +403,7 @@ namespace kurikaeshikun3
 						scanLimitRight = scanLimitLeft + tmpCenterX - 1;
 						scanLimitLeft = -scanLimitLeft + tmpCenterX - 2;
 						break;
-					case 2:
+					case RECTANGLE:
 						// 格子 平行四辺形
 						scanLimitLeft = SQUARE_SIZE;
 						scanLimitUp = SQUARE_SIZE / 2;

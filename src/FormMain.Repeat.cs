@@ -319,7 +319,7 @@ namespace kurikaeshikun3
             // 2-fold rotation.
             switch (comboBoxLattice.SelectedIndex)
             {
-                case 0: //正方形
+                case SQURARE: //正方形
                     radioButtonMirror30.Enabled = false;
                     radioButtonMirror30N.Enabled = false;
                     radioButtonMirror45.Enabled = true;
@@ -334,7 +334,7 @@ namespace kurikaeshikun3
                     radioButtonRotation4.Enabled = true;
                     radioButtonRotation6.Enabled = false;
                     break;
-                case 1: //六角格子
+                case HEXAGON: //六角格子
                     radioButtonMirror30.Enabled = true;
                     radioButtonMirror30N.Enabled = true;
                     radioButtonMirror45.Enabled = false;
@@ -349,7 +349,7 @@ namespace kurikaeshikun3
                     radioButtonRotation4.Enabled = false;
                     radioButtonRotation6.Enabled = true;
                     break;
-                case 2: //長方形
+                case RECTANGLE: //長方形
                     radioButtonMirror30.Enabled = false;
                     radioButtonMirror30N.Enabled = false;
                     radioButtonMirror45.Enabled = false;
@@ -417,13 +417,13 @@ namespace kurikaeshikun3
                     Graphics gr = Graphics.FromImage(tmpBmpLarge);
                     switch (comboBoxLattice.SelectedIndex)
                     {
-                        case 0: //正方形
+                        case SQURARE: //正方形
                             gr.DrawImage(tmpBmpRepeat1, SQUARE_ZERO_X, SQUARE_ZERO_Y);
                             break;
-                        case 1: //六角格子
+                        case HEXAGON: //六角格子
                             gr.DrawImage(tmpBmpRepeat1, HEXAGON_ZERO_X, HEXAGON_ZERO_Y);
                             break;
-                        case 2: //長方形
+                        case RECTANGLE: //長方形
                             gr.DrawImage(tmpBmpRepeat1, RECTANGLE_ZERO_X, RECTANGLE_ZERO_Y);
                             break;
 
@@ -454,15 +454,15 @@ namespace kurikaeshikun3
                 int y = 0;
                 switch (comboBoxLattice.SelectedIndex)
                 {
-                    case 0: //正方形
+                    case SQURARE: //正方形
                         x = x + 195;
                         y = y + 195;
                         break;
-                    case 1: //六角格子
+                    case HEXAGON: //六角格子
                         x = x + 202;
                         y = y + 264;
                         break;
-                    case 2: //長方形
+                    case RECTANGLE: //長方形
                         x = x + 395;
                         y = y + 195;
                         break;
@@ -532,7 +532,7 @@ namespace kurikaeshikun3
             y -= 5;
             switch (this.comboBoxLattice.SelectedIndex)
             {
-                case 0: //正方形
+                case SQURARE: //正方形
                     // For example, a click at (160,60) becomes (155,55), and the nearest square
                     // centre is (150,50).
                     for (int i = 0; i < 9; i++)
@@ -546,7 +546,7 @@ namespace kurikaeshikun3
                         }
                     }
                     break;
-                case 1: //六角格子
+                case HEXAGON: //六角格子
                     for (int i = 0; i < 7; i++)
                     {
                         distance = (x - CENTER_HEXAGON[i].X) * (x - CENTER_HEXAGON[i].X) + (y - CENTER_HEXAGON[i].Y) * (y - CENTER_HEXAGON[i].Y);
@@ -558,7 +558,7 @@ namespace kurikaeshikun3
                         }
                     }
                     break;
-                case 2: //長方形
+                case RECTANGLE: //長方形
                     for (int i = 0; i < 9; i++)
                     {
                         distance = (x - CENTER_RECTANGLE[i].X) * (x - CENTER_RECTANGLE[i].X) + (y - CENTER_RECTANGLE[i].Y) * (y - CENTER_RECTANGLE[i].Y);
