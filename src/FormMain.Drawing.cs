@@ -328,11 +328,11 @@ namespace kurikaeshikun3
 
                     // Only cell-local coordinates are reasonable here. Values far from the centre
                     // put SetPixel outside the bitmap, and SetPixel throws instead of clipping.
-                    double trianglePoint = 0.5769230769230769;
+                    double trianglePoint = 30.0 / 52;
 
-                    // The slope 0.5769230769230769 equals 30/52, the same rise over run as the
-                    // slanted hexagon edges drawn in drawLattice (for example from (57,35) to
-                    // (109,5)), so these tests ask which side of a hexagon edge the point lies on.
+                    // The slope 30/52 is the rise over run of the slanted hexagon edges drawn in
+                    // drawLattice (for example from (57,35) to (109,5)), so these tests ask which
+                    // side of a hexagon edge the point lies on.
                     if ((pointX < 0) && (pointY < (int)(trianglePoint * pointX)) && (pointY < (-trianglePoint) * pointX - 60))
                     {
                         left += 52;

@@ -619,39 +619,39 @@ namespace kurikaeshikun3
 
             if (radioButtonMirror30.Checked == true)
             {
-                xWk = Math.Cos(0.5235987755982988) * xOrigin - Math.Sin(0.5235987755982988) * yOrigin;
-                yWk = Math.Sin(0.5235987755982988) * xOrigin + Math.Cos(0.5235987755982988) * yOrigin;
+                xWk = Math.Cos(Math.PI / 6) * xOrigin - Math.Sin(Math.PI / 6) * yOrigin;
+                yWk = Math.Sin(Math.PI / 6) * xOrigin + Math.Cos(Math.PI / 6) * yOrigin;
                 // The (int) cast truncates toward zero, so reflected and rotated copies can land
                 // up to one pixel from the exact image.
-                x = (int)(Math.Cos(-0.5235987755982988) * xWk - Math.Sin(-0.5235987755982988) * (-yWk));
-                y = (int)(Math.Sin(-0.5235987755982988) * xWk + Math.Cos(-0.5235987755982988) * (-yWk));
+                x = (int)(Math.Cos(-Math.PI / 6) * xWk - Math.Sin(-Math.PI / 6) * (-yWk));
+                y = (int)(Math.Sin(-Math.PI / 6) * xWk + Math.Cos(-Math.PI / 6) * (-yWk));
                 this.drawRepeatPoints(x, y, zoom);
             }
 
             if (radioButtonMirror30N.Checked == true)
             {
-                xWk = Math.Cos(-0.5235987755982988) * xOrigin - Math.Sin(-0.5235987755982988) * yOrigin;
-                yWk = Math.Sin(-0.5235987755982988) * xOrigin + Math.Cos(-0.5235987755982988) * yOrigin;
-                x = (int)(Math.Cos(0.5235987755982988) * xWk - Math.Sin(0.5235987755982988) * (-yWk));
-                y = (int)(Math.Sin(0.5235987755982988) * xWk + Math.Cos(0.5235987755982988) * (-yWk));
+                xWk = Math.Cos(-Math.PI / 6) * xOrigin - Math.Sin(-Math.PI / 6) * yOrigin;
+                yWk = Math.Sin(-Math.PI / 6) * xOrigin + Math.Cos(-Math.PI / 6) * yOrigin;
+                x = (int)(Math.Cos(Math.PI / 6) * xWk - Math.Sin(Math.PI / 6) * (-yWk));
+                y = (int)(Math.Sin(Math.PI / 6) * xWk + Math.Cos(Math.PI / 6) * (-yWk));
                 this.drawRepeatPoints(x, y, zoom);
             }
 
             if (radioButtonMirror60.Checked == true)
             {
-                xWk = Math.Cos(1.0471975511965976) * xOrigin - Math.Sin(1.0471975511965976) * yOrigin;
-                yWk = Math.Sin(1.0471975511965976) * xOrigin + Math.Cos(1.0471975511965976) * yOrigin;
-                x = (int)(Math.Cos(-1.0471975511965976) * xWk - Math.Sin(-1.0471975511965976) * (-yWk));
-                y = (int)(Math.Sin(-1.0471975511965976) * xWk + Math.Cos(-1.0471975511965976) * (-yWk));
+                xWk = Math.Cos(Math.PI / 3) * xOrigin - Math.Sin(Math.PI / 3) * yOrigin;
+                yWk = Math.Sin(Math.PI / 3) * xOrigin + Math.Cos(Math.PI / 3) * yOrigin;
+                x = (int)(Math.Cos(-Math.PI / 3) * xWk - Math.Sin(-Math.PI / 3) * (-yWk));
+                y = (int)(Math.Sin(-Math.PI / 3) * xWk + Math.Cos(-Math.PI / 3) * (-yWk));
                 this.drawRepeatPoints(x, y, zoom);
             }
 
             if (radioButtonMirror60N.Checked == true)
             {
-                xWk = Math.Cos(-1.0471975511965976) * xOrigin - Math.Sin(-1.0471975511965976) * yOrigin;
-                yWk = Math.Sin(-1.0471975511965976) * xOrigin + Math.Cos(-1.0471975511965976) * yOrigin;
-                x = (int)(Math.Cos(1.0471975511965976) * xWk - Math.Sin(1.0471975511965976) * (-yWk));
-                y = (int)(Math.Sin(1.0471975511965976) * xWk + Math.Cos(1.0471975511965976) * (-yWk));
+                xWk = Math.Cos(-Math.PI / 3) * xOrigin - Math.Sin(-Math.PI / 3) * yOrigin;
+                yWk = Math.Sin(-Math.PI / 3) * xOrigin + Math.Cos(-Math.PI / 3) * yOrigin;
+                x = (int)(Math.Cos(Math.PI / 3) * xWk - Math.Sin(Math.PI / 3) * (-yWk));
+                y = (int)(Math.Sin(Math.PI / 3) * xWk + Math.Cos(Math.PI / 3) * (-yWk));
                 this.drawRepeatPoints(x, y, zoom);
             }
 
@@ -668,8 +668,8 @@ namespace kurikaeshikun3
                 // 2π/3 × 1 and × 2 give the two other positions of the 3-fold rotation.
                 for (int i = 1; i < 3; i++)
                 {
-                    x = (int)(Math.Cos(2.0943951023931953 * i) * xOrigin - Math.Sin(2.0943951023931953 * i) * yOrigin);
-                    y = (int)(Math.Sin(2.0943951023931953 * i) * xOrigin + Math.Cos(2.0943951023931953 * i) * yOrigin);
+                    x = (int)(Math.Cos(2 * Math.PI / 3 * i) * xOrigin - Math.Sin(2 * Math.PI / 3 * i) * yOrigin);
+                    y = (int)(Math.Sin(2 * Math.PI / 3 * i) * xOrigin + Math.Cos(2 * Math.PI / 3 * i) * yOrigin);
                     this.drawRepeatPoints(x, y, zoom);
                 }
             }
@@ -679,8 +679,8 @@ namespace kurikaeshikun3
                 // Steps of π/2 for i = 1..3 give the 90°, 180° and 270° copies.
                 for (int i = 1; i < 4; i++)
                 {
-                    x = (int)(Math.Cos(1.5707963267948966 * i) * xOrigin - Math.Sin(1.5707963267948966 * i) * yOrigin);
-                    y = (int)(Math.Sin(1.5707963267948966 * i) * xOrigin + Math.Cos(1.5707963267948966 * i) * yOrigin);
+                    x = (int)(Math.Cos(Math.PI / 2 * i) * xOrigin - Math.Sin(Math.PI / 2 * i) * yOrigin);
+                    y = (int)(Math.Sin(Math.PI / 2 * i) * xOrigin + Math.Cos(Math.PI / 2 * i) * yOrigin);
                     this.drawRepeatPoints(x, y, zoom);
                 }
             }
@@ -690,8 +690,8 @@ namespace kurikaeshikun3
                 // Steps of π/3 for i = 1..5 give the five other 60° copies.
                 for (int i = 1; i < 6; i++)
                 {
-                    x = (int)(Math.Cos(1.0471975511965976 * i) * xOrigin - Math.Sin(1.0471975511965976 * i) * yOrigin);
-                    y = (int)(Math.Sin(1.0471975511965976 * i) * xOrigin + Math.Cos(1.0471975511965976 * i) * yOrigin);
+                    x = (int)(Math.Cos(Math.PI / 3 * i) * xOrigin - Math.Sin(Math.PI / 3 * i) * yOrigin);
+                    y = (int)(Math.Sin(Math.PI / 3 * i) * xOrigin + Math.Cos(Math.PI / 3 * i) * yOrigin);
                     this.drawRepeatPoints(x, y, zoom);
                 }
             }
