@@ -254,7 +254,7 @@ namespace kurikaeshikun3
             // 
             // buttonClearRepeat
             // 
-            this.buttonClearRepeat.Location = new System.Drawing.Point(tileA_width, 396);
+            this.buttonClearRepeat.Location = new System.Drawing.Point(83, 396);
             this.buttonClearRepeat.Name = "buttonClearRepeat";
             this.buttonClearRepeat.Size = new System.Drawing.Size(75, 23);
             this.buttonClearRepeat.TabIndex = 6;
@@ -290,7 +290,7 @@ namespace kurikaeshikun3
             // 
             this.radioButtonMirror60N.AutoSize = true;
             this.radioButtonMirror60N.Enabled = false;
-            this.radioButtonMirror60N.Location = new System.Drawing.Point(409, tileSide);
+            this.radioButtonMirror60N.Location = new System.Drawing.Point(409, 70);
             this.radioButtonMirror60N.Name = "radioButtonMirror60N";
             this.radioButtonMirror60N.Size = new System.Drawing.Size(59, 17);
             this.radioButtonMirror60N.TabIndex = 8;
@@ -301,7 +301,7 @@ namespace kurikaeshikun3
             // 
             this.radioButtonRotation6.AutoSize = true;
             this.radioButtonRotation6.Enabled = false;
-            this.radioButtonRotation6.Location = new System.Drawing.Point(116, tileSide);
+            this.radioButtonRotation6.Location = new System.Drawing.Point(116, 70);
             this.radioButtonRotation6.Name = "radioButtonRotation6";
             this.radioButtonRotation6.Size = new System.Drawing.Size(77, 17);
             this.radioButtonRotation6.TabIndex = 4;
@@ -332,7 +332,7 @@ namespace kurikaeshikun3
             // radioButtonMirror45N
             // 
             this.radioButtonMirror45N.AutoSize = true;
-            this.radioButtonMirror45N.Location = new System.Drawing.Point(351, tileSide);
+            this.radioButtonMirror45N.Location = new System.Drawing.Point(351, 70);
             this.radioButtonMirror45N.Name = "radioButtonMirror45N";
             this.radioButtonMirror45N.Size = new System.Drawing.Size(59, 17);
             this.radioButtonMirror45N.TabIndex = 4;
@@ -343,7 +343,7 @@ namespace kurikaeshikun3
             // 
             this.radioButtonMirror30N.AutoSize = true;
             this.radioButtonMirror30N.Enabled = false;
-            this.radioButtonMirror30N.Location = new System.Drawing.Point(293, tileSide);
+            this.radioButtonMirror30N.Location = new System.Drawing.Point(293, 70);
             this.radioButtonMirror30N.Name = "radioButtonMirror30N";
             this.radioButtonMirror30N.Size = new System.Drawing.Size(59, 17);
             this.radioButtonMirror30N.TabIndex = 6;
@@ -364,7 +364,7 @@ namespace kurikaeshikun3
             // 
             this.radioButtonRotation3.AutoSize = true;
             this.radioButtonRotation3.Enabled = false;
-            this.radioButtonRotation3.Location = new System.Drawing.Point(20, tileSide);
+            this.radioButtonRotation3.Location = new System.Drawing.Point(20, 70);
             this.radioButtonRotation3.Name = "radioButtonRotation3";
             this.radioButtonRotation3.Size = new System.Drawing.Size(77, 17);
             this.radioButtonRotation3.TabIndex = 2;
@@ -395,7 +395,7 @@ namespace kurikaeshikun3
             // radioButtonMirrorHorizontal
             // 
             this.radioButtonMirrorHorizontal.AutoSize = true;
-            this.radioButtonMirrorHorizontal.Location = new System.Drawing.Point(236, tileSide);
+            this.radioButtonMirrorHorizontal.Location = new System.Drawing.Point(236, 70);
             this.radioButtonMirrorHorizontal.Name = "radioButtonMirrorHorizontal";
             this.radioButtonMirrorHorizontal.Size = new System.Drawing.Size(51, 17);
             this.radioButtonMirrorHorizontal.TabIndex = 2;
@@ -529,7 +529,7 @@ namespace kurikaeshikun3
             this.pictureBoxPenroseSample.BackColor = System.Drawing.Color.White;
             this.pictureBoxPenroseSample.Location = new System.Drawing.Point(168, 13);
             this.pictureBoxPenroseSample.Name = "pictureBoxPenroseSample";
-            this.pictureBoxPenroseSample.Size = new System.Drawing.Size(500, RECTANGLE_ZERO_X);
+            this.pictureBoxPenroseSample.Size = new System.Drawing.Size(500, 400);
             this.pictureBoxPenroseSample.TabIndex = 1;
             this.pictureBoxPenroseSample.TabStop = false;
             // 
@@ -598,7 +598,7 @@ namespace kurikaeshikun3
             // 
             this.buttonRed.BackColor = System.Drawing.Color.Red;
             this.buttonRed.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonRed.Location = new System.Drawing.Point(HEX_WIDTH, 19);
+            this.buttonRed.Location = new System.Drawing.Point(104, 19);
             this.buttonRed.Name = "buttonRed";
             this.buttonRed.Size = new System.Drawing.Size(16, 16);
             this.buttonRed.TabIndex = 6;
@@ -610,7 +610,7 @@ namespace kurikaeshikun3
             // 
             this.buttonBlue.BackColor = System.Drawing.Color.Blue;
             this.buttonBlue.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonBlue.Location = new System.Drawing.Point(HEX_WIDTH, 62);
+            this.buttonBlue.Location = new System.Drawing.Point(104, 62);
             this.buttonBlue.Name = "buttonBlue";
             this.buttonBlue.Size = new System.Drawing.Size(16, 16);
             this.buttonBlue.TabIndex = 7;
@@ -622,7 +622,7 @@ namespace kurikaeshikun3
             // 
             this.buttonGreen.BackColor = System.Drawing.Color.Green;
             this.buttonGreen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonGreen.Location = new System.Drawing.Point(HEX_WIDTH, 42);
+            this.buttonGreen.Location = new System.Drawing.Point(104, 42);
             this.buttonGreen.Name = "buttonGreen";
             this.buttonGreen.Size = new System.Drawing.Size(16, 16);
             this.buttonGreen.TabIndex = 8;
@@ -742,7 +742,7 @@ namespace kurikaeshikun3
             // 
             this.buttonColorSelect.Location = new System.Drawing.Point(12, 21);
             this.buttonColorSelect.Name = "buttonColorSelect";
-            this.buttonColorSelect.Size = new System.Drawing.Size(tileA_width, 23);
+            this.buttonColorSelect.Size = new System.Drawing.Size(83, 23);
             this.buttonColorSelect.TabIndex = 18;
             this.buttonColorSelect.TabStop = false;
             this.buttonColorSelect.Text = "カラーピッカー";
@@ -778,7 +778,7 @@ namespace kurikaeshikun3
             this.radioButtonLine.AutoSize = true;
             this.radioButtonLine.Location = new System.Drawing.Point(25, 41);
             this.radioButtonLine.Name = "radioButtonLine";
-            this.radioButtonLine.Size = new System.Drawing.Size(tileA_width, 17);
+            this.radioButtonLine.Size = new System.Drawing.Size(83, 17);
             this.radioButtonLine.TabIndex = 21;
             this.radioButtonLine.Text = "直線ツール";
             this.radioButtonLine.UseVisualStyleBackColor = true;
