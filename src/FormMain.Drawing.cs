@@ -578,11 +578,11 @@ namespace kurikaeshikun3
             }
 
             //リピートの外枠を緑色の線で描画する
-            Pen Pen = new Pen(Color.Green, 5f);
+            Pen pen = new Pen(Color.Green, 5f);
             // The green frame is drawn before the lattice and overlays, so those are painted on
             // top of it.
-            g.DrawRectangle(Pen, 2, 2, 635, 305);
-            Pen.Dispose();
+            g.DrawRectangle(pen, 2, 2, 635, 305);
+            pen.Dispose();
             g.Dispose();
 
             // Order matters here: the lattice, then the zoom box, then the paste overlay. Each is

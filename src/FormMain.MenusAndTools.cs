@@ -518,26 +518,26 @@ namespace kurikaeshikun3
         /*-----講義資料表示----------------------------------------*/
         private void ToolStripMenuItemAboutLecture_Click(object sender, EventArgs e)
         {
-            FormAbout _1ST_FORM = new FormAbout();
+            FormAbout formAbout = new FormAbout();
 
             //親子関係を構築
-            this.AddOwnedForm(_1ST_FORM);
+            this.AddOwnedForm(formAbout);
             // Right minus half the width is the horizontal centre of the main form. The notes
             // window is centred on it, 50 pixels below the top edge.
-            _1ST_FORM.Location = new Point(this.Right - (this.Width / 2) - (_1ST_FORM.Width / 2), (this.Top + 50));
-            _1ST_FORM.Show();
+            formAbout.Location = new Point(this.Right - (this.Width / 2) - (formAbout.Width / 2), (this.Top + 50));
+            formAbout.Show();
         }
 
         /*--------------------------------------------------------*/
         /*-----講義録表示------------------------------------------*/
         private void ToolStripMenuItemAbout_Click_1(object sender, EventArgs e)
         {
-            FormAbout2 _1ST_FORM = new FormAbout2();
+            FormAbout2 formAbout2 = new FormAbout2();
 
             //親子関係を構築
-            this.AddOwnedForm(_1ST_FORM);
-            _1ST_FORM.Location = new Point(this.Right - (this.Width / 2) - (_1ST_FORM.Width / 2), (this.Top + 50));
-            _1ST_FORM.Show();
+            this.AddOwnedForm(formAbout2);
+            formAbout2.Location = new Point(this.Right - (this.Width / 2) - (formAbout2.Width / 2), (this.Top + 50));
+            formAbout2.Show();
         }
 
         /*--------------------------------------------------------*/

@@ -9,8 +9,7 @@ namespace kurikaeshikun3
         #region 定数宣言
 
         /// <summary>
-        /// Lattice kinds. Values must stay distinct from one another, because each form's lattice
-        /// state holds exactly one of them.
+        /// Lattice kinds, as the item indexes of comboBoxLattice.
         /// </summary>
         const int SQURARE = 0;
         const int HEXAGON = 1;
@@ -195,7 +194,7 @@ namespace kurikaeshikun3
         bool oldMouseOnTileB;
         bool flgDrawLine;
         /// <summary>
-        /// Zoom focus point, read while the zoom tool is active.
+        /// Focus point of the close-up, and the point the paste is centred on.
         /// </summary>
         int zoomX,zoomY;
         /// <summary>
