@@ -530,7 +530,7 @@ namespace kurikaeshikun3
 
         /*--------------------------------------------------------*/
         /*-----講義録表示------------------------------------------*/
-        private void ToolStripMenuItemAbout_Click_1(object sender, EventArgs e)
+        private void ToolStripMenuItemAbout_Click(object sender, EventArgs e)
         {
             FormAbout2 formAbout2 = new FormAbout2();
 

@@ -15,7 +15,7 @@ namespace kurikaeshikun3
             // before the first window is created.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new kurikaeshikun3.FormMain());
+            Application.Run(new FormMain());
         }
     }
 }

@@ -223,7 +223,7 @@ namespace kurikaeshikun3
             this.ToolStripMenuItemAbout.Name = "ToolStripMenuItemAbout";
             this.ToolStripMenuItemAbout.Size = new System.Drawing.Size(175, 22);
             this.ToolStripMenuItemAbout.Text = "このソフトについて";
-            this.ToolStripMenuItemAbout.Click += new System.EventHandler(this.ToolStripMenuItemAbout_Click_1);
+            this.ToolStripMenuItemAbout.Click += new System.EventHandler(this.ToolStripMenuItemAbout_Click);
             // 
             // tabControl1
             // 
